@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using ChartboostSDK;
-using Prime31;
 
 [RequireComponent(typeof(BoxCollider))]
 public class DragSpa : MonoBehaviour
