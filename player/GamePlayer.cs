@@ -93,6 +93,7 @@ public class GamePlayer
 		tk2dSprite sprite = go.components.OfType<tk2dSprite>().FirstOrDefault();
 		if (sprite != null)
 			line += $" sprite \"{sprite.SpriteName}\" color ({F(sprite.color.r)}, {F(sprite.color.g)}, {F(sprite.color.b)}, {F(sprite.color.a)})";
+		if (go.components.OfType<tk2dSpriteAnimator>().Any(a => a.Playing)) line += " playing";
 		tk2dTextMesh text = go.components.OfType<tk2dTextMesh>().FirstOrDefault();
 		if (text != null) line += $" text \"{text.text}\"";
 		return line + " scripts [" + string.Join(", ", go.components.OfType<MonoBehaviour>().Select(c => c.GetType().Name)) + "]";

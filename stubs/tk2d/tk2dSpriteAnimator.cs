@@ -15,6 +15,8 @@ public class tk2dSpriteAnimator : Behaviour
 	public tk2dSpriteAnimationClip DefaultClip = new tk2dSpriteAnimationClip();
 	float left = -1;
 
+	internal bool Playing => left >= 0;
+
 	public void Play()
 	{
 		left = DefaultClip.length;
