@@ -34,7 +34,7 @@ namespace UnityEngine
 
 		internal static string Format(float value)
 		{
-			return value.ToString("0.###", CultureInfo.InvariantCulture);
+			return (Math.Abs(value) < 0.0005f ? 0f : value).ToString("0.###", CultureInfo.InvariantCulture);
 		}
 
 		public static void Reset()
