@@ -57,12 +57,12 @@ public class GamePlayer
 				Run(Number(1, 0));
 				break;
 			case "show":
-				Engine.Print(Show(Arg(1)));
 				Engine.Frame();
+				Engine.Print(Show(Arg(1)));
 				break;
 			case "pref":
-				Engine.Print("pref " + Arg(1) + ": " + (PlayerPrefs.HasKey(Arg(1)) ? PlayerPrefs.GetString(Arg(1)) : "(none)"));
 				Engine.Frame();
+				Engine.Print("pref " + Arg(1) + ": " + (PlayerPrefs.HasKey(Arg(1)) ? PlayerPrefs.GetString(Arg(1)) : "(none)"));
 				break;
 			case "quit":
 				Ended = true;

@@ -63,6 +63,15 @@ public static class Levels
 				break;
 			case 10:
 				Treatment<Character3Script>();
+				Tool("fire_extinguisher", 3.5f, true);
+				Tool("cutter", 3f, true);
+				Tool("tweezer", 2.5f, true);
+				Tool("needle1", 2f, true);
+				Tool("needle2", 1.5f, true);
+				Tool("cream1", -2f, true);
+				Tool("cream2", -2.5f, true);
+				Tool("icecube1", -3f, true);
+				Tool("icecube2", -3.5f, true);
 				break;
 			case 11:
 				Treatment<Character4Script>();

@@ -32,7 +32,7 @@ public class StoryTests
 	public void StoryFourBringsTheGirlDownAndSheBobs()
 	{
 		string output = Play.Level(6, "wait 5", "show girl", "wait 2.1", "show girl", "wait 1.5", "show girl");
-		Play.InOrder(output, "show: girl at (0, -2.5", "sound: scream", "show: girl at (0, -1.3", "show: girl at (0, -0.7");
+		Play.InOrder(output, "sound: scream", "show: girl at (0, -2.5", "show: girl at (0, -1.2", "show: girl at (0, -0.7");
 	}
 
 	[Fact]
