@@ -75,6 +75,18 @@ public static class Levels
 				break;
 			case 11:
 				Treatment<Character4Script>();
+				Tool("scissor", 3f, true);
+				Tool("needle1", 2.5f, true);
+				Tool("needle2", 2f, true);
+				Tool("icecube1", 1.5f, true);
+				Tool("icecube2", 1f, true);
+				Tool("cotton1", -1.5f, true);
+				Tool("cream1", -2f, true);
+				Tool("tweezer", -2.5f, true);
+				Tool("cutter", -3f, true);
+				Tool("towel", -3.5f, true);
+				Tool("cotton2", 3.5f, true);
+				Tool("cream2", -4f, true);
 				break;
 			case 12:
 				GameObject dressup = Treatment<Dressup>();
