@@ -1166,7 +1166,7 @@ public class Dressup : MonoBehaviour {
 	
 	void restore(){
 		GameObject.Find("btnpress").audio.Play();
-        Application.LoadLevel(4);
+        Application.LoadLevel(12);
 	}
 	
 	void home(){
