@@ -51,27 +51,11 @@ public static class Levels
 				break;
 			case 9:
 				Treatment<Character2Script>();
-				Tool("fire_extinguisher", 3.5f, true);
-				Tool("knife", 3f, true);
-				Tool("tweezer", 2.5f, true);
-				Tool("needle1", 2f, true);
-				Tool("needle2", 1.5f, true);
-				Tool("cream1", -2f, true);
-				Tool("cream2", -2.5f, true);
-				Tool("icecube1", -3f, true);
-				Tool("icecube2", -3.5f, true);
+				BurnTray("knife");
 				break;
 			case 10:
 				Treatment<Character3Script>();
-				Tool("fire_extinguisher", 3.5f, true);
-				Tool("cutter", 3f, true);
-				Tool("tweezer", 2.5f, true);
-				Tool("needle1", 2f, true);
-				Tool("needle2", 1.5f, true);
-				Tool("cream1", -2f, true);
-				Tool("cream2", -2.5f, true);
-				Tool("icecube1", -3f, true);
-				Tool("icecube2", -3.5f, true);
+				BurnTray("cutter");
 				break;
 			case 11:
 				Treatment<Character4Script>();
@@ -109,6 +93,20 @@ public static class Levels
 		scene.AddComponent<T>();
 		scene.AddComponent<FSCMainScript>();
 		return scene;
+	}
+
+	// The tray of the fire and burn treatments (levels 9 and 10), with the blade each cuts with.
+	static void BurnTray(string blade)
+	{
+		Tool("fire_extinguisher", 3.5f, true);
+		Tool(blade, 3f, true);
+		Tool("tweezer", 2.5f, true);
+		Tool("needle1", 2f, true);
+		Tool("needle2", 1.5f, true);
+		Tool("cream1", -2f, true);
+		Tool("cream2", -2.5f, true);
+		Tool("icecube1", -3f, true);
+		Tool("icecube2", -3.5f, true);
 	}
 
 	// A tool on the tray at its own y, draggable from the start or not.

@@ -47,8 +47,7 @@ public class Character1Tests
 	[Fact]
 	public void SharesCountDownAndTheLastUnlocksNailColours()
 	{
-		string data = Play.NewDataFolder();
-		Play.Level(data, 0, "wait 12");
+		string data = Play.FirstStart();
 		string output = Play.Level(data, 8, "send FinalSceneObject FacebookButtonUp", "send FinalSceneObject CallFBInit", "wait 1",
 			"pref fb_dialog", "send FinalSceneObject CallFBInit", "wait 1", "send FinalSceneObject CallFBInit", "wait 1",
 			"pref fb_dialog", "pref NAILCOLOR_3_LOCKED", "pref NAILCOLOR_15_LOCKED");

@@ -26,8 +26,7 @@ public class Character2Tests
 	[Fact]
 	public void FinalScreenShowsTheSharesLeftAndLeadsOnOrBack()
 	{
-		string data = Play.NewDataFolder();
-		Play.Level(data, 0, "wait 12");
+		string data = Play.FirstStart();
 		Play.InOrder(Play.Level(data, 9, "send FinalSceneObject next", "show play_time", "send FinalSceneObject White", "wait 1"),
 			"text \"3\"", "android: showProgressDialog()", "screenshot: ");
 		Play.InOrder(Play.Level(9, "send FinalSceneObject restore"), "level 9", "level 9");

@@ -5,8 +5,7 @@ public class Character3Tests
 	// The game's own unlock: the first start, then three Facebook shares from Character 1's final screen.
 	static string Unlocked()
 	{
-		string data = Play.NewDataFolder();
-		Play.Level(data, 0, "wait 12");
+		string data = Play.FirstStart();
 		Play.Level(data, 8, "send FinalSceneObject FacebookButtonUp", "send FinalSceneObject CallFBInit", "wait 1",
 			"send FinalSceneObject CallFBInit", "wait 1", "send FinalSceneObject CallFBInit", "wait 1");
 		return data;
@@ -15,8 +14,7 @@ public class Character3Tests
 	[Fact]
 	public void LevelStaysLockedWhileSharesAreOwed()
 	{
-		string data = Play.NewDataFolder();
-		Play.Level(data, 0, "wait 12");
+		string data = Play.FirstStart();
 		string output = Play.Level(data, 10, "show fbdialog_share", "show btn_fire", "tap btn_fire", "wait 1.2",
 			"show fire_extinguisher", "tap restart", "show fb_lockscreen");
 		Play.InOrder(output, "text \"3\"", "show: btn_fire", "scripts [iTween]", "show: fire_extinguisher at (3.55, 3.5, 0)",

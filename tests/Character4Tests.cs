@@ -5,8 +5,7 @@ public class Character4Tests
 	// The game's own unlock: the first start, then three `next`s on a treatment's final screen.
 	static string Unlocked()
 	{
-		string data = Play.NewDataFolder();
-		Play.Level(data, 0, "wait 12");
+		string data = Play.FirstStart();
 		Play.Level(data, 9, "send FinalSceneObject next", "send FinalSceneObject next", "send FinalSceneObject next");
 		return data;
 	}
@@ -14,8 +13,7 @@ public class Character4Tests
 	[Fact]
 	public void LevelStaysLockedWhilePlaysAreOwed()
 	{
-		string data = Play.NewDataFolder();
-		Play.Level(data, 0, "wait 12");
+		string data = Play.FirstStart();
 		Play.InOrder(Play.Level(data, 11, "show playdialog_share", "show btn_scissor", "tap btn_scissor", "wait 1.2", "show scissor"),
 			"text \"3\"", "show: btn_scissor", "scripts [iTween]", "show: scissor at (3.55, 3, 0)");
 	}

@@ -3,17 +3,10 @@ using Xunit;
 
 public class DressupTests
 {
-	static string FirstStart()
-	{
-		string data = Play.NewDataFolder();
-		Play.Level(data, 0, "wait 12");
-		return data;
-	}
-
 	[Fact]
 	public void StartBuildsTheDialogsWithLocksOnLockedNailColours()
 	{
-		Play.Level(FirstStart(), 12, "wait 0.1");
+		Play.Level(Play.FirstStart(), 12, "wait 0.1");
 		foreach (string dialog in new[] { "dialog_ring", "dialog_anklet", "dialog_tatoo", "dialog_sandal", "dialog_nailart", "dialog_nailcolor" })
 			Assert.Equal(dialog == "dialog_nailcolor" ? 14 : 15, GameObject.Find(dialog).transform.childCount);
 		foreach (int colour in new[] { 3, 4, 6, 7, 9, 10, 14 })
@@ -37,7 +30,7 @@ public class DressupTests
 	[Fact]
 	public void NailColoursPaintOnlyWhenUnlocked()
 	{
-		string output = Play.Level(FirstStart(), 12, "send FinalSceneObject nailcolor", "wait 1", "tap \"thmb_nailcolor (3)\"",
+		string output = Play.Level(Play.FirstStart(), 12, "send FinalSceneObject nailcolor", "wait 1", "tap \"thmb_nailcolor (3)\"",
 			"send FinalSceneObject nail1", "show nail1", "tap \"thmb_nailcolor (8)\"", "send FinalSceneObject nail10",
 			"show zoomednail_10", "show nail10", "send FinalSceneObject nail_cross", "wait 1", "show zoomed");
 		Play.InOrder(output, "show: nail1", "color (1, 1, 1, 1)", "show: zoomednail_10", "color (0.145, 0.129, 0.38, 1)",
@@ -61,7 +54,7 @@ public class DressupTests
 	[Fact]
 	public void FinalScreenCapturesAndLeadsOn()
 	{
-		string output = Play.Level(FirstStart(), 12, "send FinalSceneObject next", "wait 1", "show frame", "show fb_share",
+		string output = Play.Level(Play.FirstStart(), 12, "send FinalSceneObject next", "wait 1", "show frame", "show fb_share",
 			"show dialogs", "show fb_dialog", "send FinalSceneObject cross", "wait 2", "show fb_dialog",
 			"send FinalSceneObject White", "wait 1", "send FinalSceneObject restore", "send FinalSceneObject home");
 		Play.InOrder(output, "show: frame at (0.01,", "text \"3\"", "show: dialogs at (0, -8,", "show: fb_dialog at (0.02,",

@@ -2,17 +2,10 @@ using Xunit;
 
 public class MenuTests
 {
-	static string FirstStart()
-	{
-		string data = Play.NewDataFolder();
-		Play.Level(data, 0, "wait 12");
-		return data;
-	}
-
 	[Fact]
 	public void MenuButtonsAnswerAsTheScriptSays()
 	{
-		string output = Play.Level(FirstStart(), 1, "send MainMenu OnMorefun", "send MainMenu onGift", "wait 1",
+		string output = Play.Level(Play.FirstStart(), 1, "send MainMenu OnMorefun", "send MainMenu onGift", "wait 1",
 			"show play_time", "show fb_dialog", "send MainMenu cross", "send MainMenu btn_crosscharacter", "wait 3",
 			"show fb_dialog", "show character_dialog", "key Escape", "send MainMenu exitGame yes", "wait 1");
 		Play.InOrder(output, "ads: more fun", "text \"3\"", "show: fb_dialog at (0.02,", "show: fb_dialog at (-8.94,",
@@ -30,7 +23,7 @@ public class MenuTests
 	[Fact]
 	public void CharacterFourUnlocksOnceWhenThePlaysAreUsedUp()
 	{
-		string data = FirstStart();
+		string data = Play.FirstStart();
 		Play.Level(data, 8, "send FinalSceneObject next", "send FinalSceneObject next", "send FinalSceneObject next");
 		string first = Play.Level(data, 1, "wait 1", "show character_dialog", "send MainMenu onGift", "pref isFirstTimeCharUnlocked");
 		Play.InOrder(first, "show: character_dialog at (0.02,", "android: showToast(Congratulations! Character 4 Unlocked Successfully!)",
@@ -41,7 +34,7 @@ public class MenuTests
 	[Fact]
 	public void RatingDialogComesEveryThirdStartAndAnswers()
 	{
-		string data = FirstStart();
+		string data = Play.FirstStart();
 		Play.Level(data, 0, "wait 12");
 		Assert.Contains("show: RatingDialog at (0, 0,", Play.Level(data, 1, "wait 2", "show RatingDialog"));
 		string output = Play.Level(data, 0, "wait 12", "show RatingDialog", "send RatingDialog rateUs", "wait 1",

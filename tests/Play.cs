@@ -14,6 +14,14 @@ static class Play
 		return folder;
 	}
 
+	// A data folder after the game's first start (level 0 up to the main menu).
+	public static string FirstStart()
+	{
+		string data = NewDataFolder();
+		Level(data, 0, "wait 12");
+		return data;
+	}
+
 	public static string Level(int level, params string[] commands)
 	{
 		return Level(NewDataFolder(), level, commands);

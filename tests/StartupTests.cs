@@ -16,8 +16,7 @@ public class StartupTests
 	[Fact]
 	public void LaterStartCountsTheStartAndKeepsWhatWasPlayed()
 	{
-		string data = Play.NewDataFolder();
-		Play.Level(data, 0, "wait 12");
+		string data = Play.FirstStart();
 		Play.Level(data, 8, "send FinalSceneObject next");
 		string output = Play.Level(data, 0, "wait 12", "pref play_count", "pref rating_dialog", "pref fb_dialog");
 		Play.InOrder(output, "level 1", "pref play_count: 2", "pref rating_dialog: 2", "pref fb_dialog: 3");
