@@ -30,6 +30,19 @@ public class GamePlayer
 		string command = words[0];
 		string Arg(int i) => i < words.Count ? words[i] : null;
 		float Number(int i, float otherwise) => i < words.Count ? float.Parse(words[i], CultureInfo.InvariantCulture) : otherwise;
+		try
+		{
+			Perform(command, Arg, Number);
+		}
+		catch (Exception e) when (e is FormatException || e is ArgumentException)
+		{
+			Engine.Print("bad command: " + line.Trim());
+		}
+		if (Engine.QuitRequested) Ended = true;
+	}
+
+	void Perform(string command, Func<int, string> Arg, Func<int, float, float> Number)
+	{
 		switch (command)
 		{
 			case "send":
@@ -66,13 +79,12 @@ public class GamePlayer
 				break;
 			case "quit":
 				Ended = true;
-				return;
+				break;
 			default:
-				Engine.Print("unknown command: " + line.Trim());
+				Engine.Print("unknown command: " + command);
 				Engine.Frame();
 				break;
 		}
-		if (Engine.QuitRequested) Ended = true;
 	}
 
 	// The frames of so many seconds of game time, at least one.

@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace Facebook
 {
-	public enum HttpMethod { GET, POST, DELETE }
+	public enum HttpMethod { POST }
 
 	public delegate void InitDelegate();
 	public delegate void HideUnityDelegate(bool isGameShown);

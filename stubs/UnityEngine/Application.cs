@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public enum RuntimePlatform { Android, IPhonePlayer, WindowsEditor, OSXEditor }
+	public enum RuntimePlatform { Android }
 
 	public static class Application
 	{

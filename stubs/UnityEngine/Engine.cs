@@ -125,7 +125,7 @@ namespace UnityEngine
 				.SelectMany(o => o.components.OfType<Behaviour>()).ToList();
 			foreach (MonoBehaviour script in live.OfType<MonoBehaviour>())
 			{
-				if (script.started || script.destroyed || !script.enabled) continue;
+				if (script.started || script.destroyed) continue;
 				script.started = true;
 				Call(script, "Start");
 			}
@@ -140,7 +140,7 @@ namespace UnityEngine
 
 			foreach (Behaviour part in live)
 			{
-				if (part.destroyed || !part.enabled || !part.gameObject.activeInHierarchy) continue;
+				if (part.destroyed || !part.gameObject.activeInHierarchy) continue;
 				if (part is MonoBehaviour script) { if (script.started) Call(script, "Update"); }
 				else Guard(part.Tick);
 			}
@@ -237,7 +237,7 @@ namespace UnityEngine
 			{
 				while (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
 				System.Diagnostics.StackFrame frame = new System.Diagnostics.StackTrace(e).GetFrames()
-					.FirstOrDefault(f => f.GetMethod()?.DeclaringType?.Assembly != typeof(Engine).Assembly);
+					.FirstOrDefault(f => f.GetMethod()?.DeclaringType?.Assembly.GetName().Name is string a && a != "Stubs" && !a.StartsWith("System"));
 				MethodBase where = frame?.GetMethod();
 				Print($"{e.GetType().Name}: {e.Message}" + (where == null ? "" : $" ({where.DeclaringType?.Name}.{where.Name})"));
 			}

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum KeyCode { None, Escape, Return, Space, Menu, Home }
+	public enum KeyCode { None, Escape }
 
 	public static class Input
 	{
@@ -44,8 +44,6 @@ namespace UnityEngine
 		public const float PixelsPerUnit = 100f;
 
 		public static Camera main { get; } = new Camera();
-
-		public bool orthographic = true;
 
 		public Vector3 WorldToScreenPoint(Vector3 position)
 		{

@@ -67,8 +67,6 @@ namespace UnityEngine
 
 	public class Behaviour : Component
 	{
-		public bool enabled = true;
-
 		// Per-frame work of an engine part (an animator), run by the engine's frame.
 		internal virtual void Tick() { }
 	}

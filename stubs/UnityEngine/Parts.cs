@@ -36,7 +36,7 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		public int sortingOrder;
-		public Material material { get; set; } = new Material();
+		public Material material { get; } = new Material();
 		public Material[] materials => new[] { material };
 	}
 

@@ -30,14 +30,14 @@ namespace UnityEngine
 		}
 	}
 
-	public enum TextureFormat { RGB24, ARGB32, RGBA32 }
+	public enum TextureFormat { RGB24 }
 
 	public sealed class Texture2D : Object
 	{
 		public readonly int width, height;
 		readonly byte[] pixels;
 
-		public Texture2D(int width, int height, TextureFormat format = TextureFormat.RGBA32, bool mipmap = true)
+		public Texture2D(int width, int height, TextureFormat format = TextureFormat.RGB24, bool mipmap = true)
 		{
 			this.width = width;
 			this.height = height;

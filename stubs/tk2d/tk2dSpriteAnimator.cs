@@ -5,7 +5,6 @@ using UnityEngine;
 
 public class tk2dSpriteAnimationClip
 {
-	public string name = "clip";
 	public float length = 1f;
 }
 
