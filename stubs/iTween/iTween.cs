@@ -137,11 +137,11 @@ public class iTween : MonoBehaviour
 			Current = from;
 			return;
 		}
-		Engine.Remove(this);
 		if (args["oncomplete"] is string message)
 		{
 			GameObject target = args["oncompletetarget"] as GameObject ?? gameObject;
 			target.SendMessage(message, args["oncompleteparams"], SendMessageOptions.DontRequireReceiver);
 		}
+		Engine.Remove(this);
 	}
 }
