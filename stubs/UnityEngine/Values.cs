@@ -76,11 +76,10 @@ namespace UnityEngine
 
 	public struct Bounds
 	{
-		public Vector3 center, size;
+		public Vector3 size;
 
-		public Bounds(Vector3 center, Vector3 size)
+		public Bounds(Vector3 size)
 		{
-			this.center = center;
 			this.size = size;
 		}
 	}

@@ -54,7 +54,7 @@ public class tk2dSprite : Component
 
 	public Bounds GetBounds()
 	{
-		return new Bounds(Vector3.zero, new Vector3(scale.x, scale.y, 0));
+		return new Bounds(new Vector3(scale.x, scale.y, 0));
 	}
 }
 
