@@ -2,15 +2,6 @@ using Xunit;
 
 public class Character3Tests
 {
-	// The game's own unlock: the first start, then three Facebook shares from Character 1's final screen.
-	static string Unlocked()
-	{
-		string data = Play.FirstStart();
-		Play.Level(data, 8, "send FinalSceneObject FacebookButtonUp", "send FinalSceneObject CallFBInit", "wait 1",
-			"send FinalSceneObject CallFBInit", "wait 1", "send FinalSceneObject CallFBInit", "wait 1");
-		return data;
-	}
-
 	[Fact]
 	public void LevelStaysLockedWhileSharesAreOwed()
 	{
@@ -25,7 +16,7 @@ public class Character3Tests
 	[Fact]
 	public void TreatmentPlaysToItsEndOnceUnlocked()
 	{
-		string output = Play.Level(Unlocked(), 10, "show fb_lockscreen", "tap btn_fire", "wait 1.2", "drag fire_extinguisher 0 0 2.5",
+		string output = Play.Level(Play.Shared(), 10, "show fb_lockscreen", "tap btn_fire", "wait 1.2", "drag fire_extinguisher 0 0 2.5",
 			"wait 9", "show blackness2", "show btn_cutter", "tap btn_cutter", "wait 1.2",
 			"drag cutter 1.1 2.0", "drag cutter 1.3 0.6", "drag cutter 1.2 -0.6", "drag cutter 1.2 -1.6", "drag cutter 1.2 -2.2",
 			"drag cutter 1.3 -3.0", "wait 0.5", "show btn_tweezer", "tap btn_tweezer", "drag tweezer -0.93 0.81",
@@ -45,7 +36,7 @@ public class Character3Tests
 	[Fact]
 	public void FinalScreenLeadsHomeOrBack()
 	{
-		string data = Unlocked();
+		string data = Play.Shared();
 		Play.InOrder(Play.Level(data, 10, "tap homebtn"), "level 1");
 		Play.InOrder(Play.Level(data, 10, "send FinalSceneObject fb_cross"), "level 2");
 		Play.InOrder(Play.Level(data, 10, "key Escape"), "level 7");

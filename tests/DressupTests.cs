@@ -21,21 +21,22 @@ public class DressupTests
 			"show ring", "show btns", "show dialog_ring", "send FinalSceneObject anklet", "wait 1", "tap \"thmb_anklet (4)\"",
 			"show anklet", "send FinalSceneObject tatoo", "wait 1", "tap \"thmb_tatoo (5)\"", "show tatoo1", "show tatoo2",
 			"send FinalSceneObject sandal", "wait 1", "tap \"thmb_sandal (6)\"", "show sandal",
-			"send FinalSceneObject nailart", "wait 1", "tap \"thmb_nailart (15)\"", "show nailart1", "show nailart4");
+			"send FinalSceneObject nailart", "wait 1", "tap \"thmb_nailart (8)\"", "show nailart1", "show nailart4");
 		Play.InOrder(output, "show: btns", "active false", "sound: sound_sparkles", "sprite \"ring (3)\"", "show: btns", "active true",
 			"show: dialog_ring at (-3.6,", "tk2dButton", "sprite \"anklet (4)\"", "sprite \"tatoo (5)\"", "sprite \"tatoo (5)\"",
-			"sprite \"sandal (6)\"", "sprite \"nailart (15)\"", "sprite \"nailart (15)\"");
+			"sprite \"sandal (6)\"", "sprite \"nailart (8)\"", "sprite \"nailart (8)\"");
 	}
 
 	[Fact]
 	public void NailColoursPaintOnlyWhenUnlocked()
 	{
-		string output = Play.Level(Play.FirstStart(), 12, "send FinalSceneObject nailcolor", "wait 1", "tap \"thmb_nailcolor (3)\"",
-			"send FinalSceneObject nail1", "show nail1", "tap \"thmb_nailcolor (8)\"", "send FinalSceneObject nail10",
-			"show zoomednail_10", "show nail10", "send FinalSceneObject nail_cross", "wait 1", "show zoomed");
-		Play.InOrder(output, "show: nail1", "color (1, 1, 1, 1)", "show: zoomednail_10", "color (0.145, 0.129, 0.38, 1)",
-			"show: nail10", "color (0.145, 0.129, 0.38, 1)", "show: zoomed at (-5.21,");
-		Assert.Equal(8, GameManager.Instance.i_Selectednail10);
+		Play.InOrder(Play.Level(Play.FirstStart(), 12, "send FinalSceneObject nailcolor", "wait 1", "tap \"thmb_nailcolor (3)\"",
+			"send FinalSceneObject nail1", "show nail1"), "show: nail1", "color (1, 1, 1, 1)");
+		string output = Play.Level(Play.Shared(), 12, "send FinalSceneObject nailcolor", "wait 1", "tap \"thmb_nailcolor (5)\"",
+			"send FinalSceneObject nail10", "show zoomednail_10", "show nail10", "send FinalSceneObject nail_cross", "wait 1", "show zoomed");
+		Play.InOrder(output, "show: zoomednail_10", "color (0.761, 0.71, 0.608, 1)", "show: nail10", "color (0.761, 0.71, 0.608, 1)",
+			"show: zoomed at (-5.21,");
+		Assert.Equal(5, GameManager.Instance.i_Selectednail10);
 	}
 
 	[Fact]

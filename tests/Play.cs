@@ -22,6 +22,16 @@ static class Play
 		return data;
 	}
 
+	// The game's own unlock of Character 3 and the nail colours: the first start, then three Facebook shares from
+	// Character 1's final screen.
+	public static string Shared()
+	{
+		string data = FirstStart();
+		Level(data, 8, "send FinalSceneObject FacebookButtonUp", "send FinalSceneObject CallFBInit", "wait 1",
+			"send FinalSceneObject CallFBInit", "wait 1", "send FinalSceneObject CallFBInit", "wait 1");
+		return data;
+	}
+
 	public static string Level(int level, params string[] commands)
 	{
 		return Level(NewDataFolder(), level, commands);

@@ -10,7 +10,7 @@ public class ToppingsTests
 			"send Toppings btnmask", "wait 0.1", "tap \"thmb_mask (3)\"", "show mask",
 			"send Toppings btnhat", "wait 0.1", "tap crossDialog", "show hat", "show mask", "show crossDialog");
 		Play.InOrder(output, "show: buttons", "active false", "show: bgDialog", "show: crossDialog at (1.5, 2.385,", "Dialogbtn",
-			"show: thmb_hat (1) at (-1.13, 2.233,", "show: thmb_hat (10) at (0.97, -3.767,", "sound: sound_sparkles",
+			"show: thmb_hat (1) at (-1.13, 2.233,", "show: thmb_hat (10) at (0.98, -3.727,", "sound: sound_sparkles",
 			"show: hat", "sprite \"hat (4)\"", "show: buttons", "active true", "show: no object thmb_hat (3)",
 			"show: mask", "sprite \"mask (3)\"", "show: hat", "sprite \"hat (4)\"", "show: mask", "sprite \"mask (3)\"",
 			"show: no object crossDialog");

@@ -1,5 +1,7 @@
 // Stand-in for 2D Toolkit's tk2dSprite and tk2dSpriteCollectionData. Art is missing: every named sprite is a
-// blank placeholder of 1 x 1 world unit times the sprite's scale.
+// blank placeholder of 1.01 x 0.99 world units times the sprite's scale: a hair over a unit wide and under a unit
+// tall, the size at which every thumbnail of the dress-up's and the topping picker's dialogs, laid out from it,
+// keeps its centre to itself (at 1 x 1 the next thumbnail's touch rectangle began at this one's centre).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -54,7 +56,7 @@ public class tk2dSprite : Component
 
 	public Bounds GetBounds()
 	{
-		return new Bounds(new Vector3(scale.x, scale.y, 0));
+		return new Bounds(new Vector3(1.01f * scale.x, 0.99f * scale.y, 0));
 	}
 }
 
