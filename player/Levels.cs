@@ -104,7 +104,7 @@ public static class Levels
 		Tool("needle1", 2f, true);
 		Tool("needle2", 1.5f, true);
 		Tool("cream1", -2f, true);
-		Tool("cream2", -2.5f, true);
+		Tool("cream2", -2.5f, false);
 		Tool("icecube1", -3f, true);
 		Tool("icecube2", -3.5f, true);
 	}

@@ -895,7 +895,7 @@ public class Character3Script : MonoBehaviour {
 	
 	void burn2()
 	{
-		GameObject.Find("cream1").AddComponent<DragSpa>();
+		GameObject.Find("cream2").AddComponent<DragSpa>();
 		
 		GameManager.Instance.pointer_burn2.SetActive(false);
 		
@@ -903,6 +903,12 @@ public class Character3Script : MonoBehaviour {
 		Destroy (GameObject.Find("burn2").GetComponent<tk2dButton>());
 		
 		iTween.MoveTo(GameObject.Find("wound2"), iTween.Hash("x", 0f ,"easeType", iTween.EaseType.linear, "time", 0.5f));
+		
+		isburn2 = true;
+		
+		iscream2 = false;
+		alpha_cream2 = 1;
+		alpha_woundcream2 = 0;
 		
 	}
 	
