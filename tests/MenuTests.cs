@@ -14,6 +14,16 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void HeldBackKeyGoesBackOneScreen()
+	{
+		string menu = Play.Level(1, "key Escape", "key Escape", "key Escape");
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(menu, "android: showAlert"));
+		string treatment = Play.Level(8, "key Escape", "key Escape", "key Escape");
+		Play.InOrder(treatment, "level 8", "level 7");
+		Assert.DoesNotContain("level 1", treatment);
+	}
+
+	[Fact]
 	public void PlayAndStoreLoadTheirLevels()
 	{
 		Play.InOrder(Play.Level(1, "send MainMenu OnPlay"), "sound: btnpress", "level 2");

@@ -129,7 +129,7 @@ public class Character4Script : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         if (Application.platform == RuntimePlatform.Android) {
-            if (Input.GetKey(KeyCode.Escape)) {
+            if (Input.GetKeyDown(KeyCode.Escape)) {
                 Application.LoadLevel (7);
             }
         }

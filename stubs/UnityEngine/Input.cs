@@ -11,25 +11,28 @@ namespace UnityEngine
 		public static Vector3 mousePosition { get; internal set; }
 		internal static bool buttonDown, buttonUp, buttonHeld;
 		internal static HashSet<KeyCode> keys = new HashSet<KeyCode>();
+		static HashSet<KeyCode> keysBefore = new HashSet<KeyCode>();
 
 		internal static void Reset()
 		{
 			mousePosition = Vector3.zero;
 			buttonDown = buttonUp = buttonHeld = false;
 			keys.Clear();
+			keysBefore.Clear();
 		}
 
 		internal static void EndFrame()
 		{
 			buttonDown = buttonUp = false;
+			keysBefore = new HashSet<KeyCode>(keys);
 			keys.Clear();
 		}
 
 		public static bool GetMouseButtonDown(int button) => button == 0 && buttonDown;
 		public static bool GetMouseButtonUp(int button) => button == 0 && buttonUp;
 		public static bool GetMouseButton(int button) => button == 0 && buttonHeld;
-		public static bool GetKey(KeyCode key) => keys.Contains(key);
-		public static bool GetKeyDown(KeyCode key) => keys.Contains(key);
+		// Down in the frame the key went down, not while it stays held.
+		public static bool GetKeyDown(KeyCode key) => keys.Contains(key) && !keysBefore.Contains(key);
 	}
 
 	public static class Screen

@@ -15,7 +15,7 @@ public class SceneSelectionScript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape))
+        if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
         {
             Destroy(GameObject.Find("in_game_sound"));
             Application.LoadLevel(1);

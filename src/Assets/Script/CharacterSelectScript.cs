@@ -10,7 +10,7 @@ public class CharacterSelectScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape)) {
+		if(Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape)) {
 
 			// destroy game object sound bgm dan load ..
 			Destroy(GameObject.Find("in_game_sound") as GameObject);

@@ -82,7 +82,7 @@ public class Character1Script : MonoBehaviour
 
 	void Update()
 	{
-		if (Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape))
+		if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
 		{
 			Application.LoadLevel((int)Scenes.Ecommerce);
 		}

@@ -31,7 +31,7 @@ public class toppings : MonoBehaviour {
 	
 	void Update() {
 		
-		if (Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape)) {
+		if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape)) {
 			GameObject.Find("BtnPress").audio.Play ();
 			Application.LoadLevel(2);
 		}

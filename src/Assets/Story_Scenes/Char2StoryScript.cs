@@ -21,7 +21,7 @@ public class Char2StoryScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if (Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape))
+        if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
         {
             GameObject.Find("BtnPress").audio.Play();
             Application.LoadLevel(2);

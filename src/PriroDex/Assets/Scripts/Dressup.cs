@@ -119,7 +119,7 @@ public class Dressup : MonoBehaviour {
 	{
 		if (Application.platform == RuntimePlatform.Android)
 		{
-			if (Input.GetKey(KeyCode.Escape))
+			if (Input.GetKeyDown(KeyCode.Escape))
 			{
 				Application.LoadLevel(3);
 			}

@@ -193,7 +193,7 @@ public class Character3Script : MonoBehaviour {
 	{
 		if(Application.platform == RuntimePlatform.Android)
 		{
-    			if (Input.GetKey(KeyCode.Escape)) 
+    			if (Input.GetKeyDown(KeyCode.Escape)) 
     			{
         				Application.LoadLevel(7);
     			}

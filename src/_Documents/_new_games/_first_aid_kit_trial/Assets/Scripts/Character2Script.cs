@@ -127,7 +127,7 @@ public class Character2Script : MonoBehaviour {
 	void Update ()
 	{
 
-		if (Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape))
+		if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
 			Application.LoadLevel(7);
 		
 		if(GameObject.Find("icecube2").transform.position.x >= -0.5916440000000001f)
