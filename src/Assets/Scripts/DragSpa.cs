@@ -72,7 +72,7 @@ public class DragSpa : MonoBehaviour
 		if(gameObject ==GameObject.Find("cutter")){
 			GameObject.Find("sound_cut").audio.Stop();
 		}
-		if(gameObject ==GameObject.Find("brush"))
+		if(gameObject ==GameObject.Find("brush")||gameObject==GameObject.Find("buffer"))
 		{
 			GameObject.Find("sound_scrub").audio.Stop();
 		}
