@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine's Object, Component, Behaviour and MonoBehaviour: a headless Unity 4 player.
 using System;
 using System.Collections;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -14,6 +15,13 @@ namespace UnityEngine
 		public static void Destroy(Object obj)
 		{
 			Engine.Destroy(obj);
+		}
+
+		// The first component of that type on an active object of the scene, or null.
+		public static Object FindObjectOfType(Type type)
+		{
+			return Engine.objects.Where(o => !o.destroyed && o.activeInHierarchy).SelectMany(o => o.components)
+				.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
 		}
 
 		public static void DontDestroyOnLoad(Object obj)

@@ -8,7 +8,7 @@ public class FSCMainScript : MonoBehaviour {
 	public static FSCMainScript Instance {
 		get {
 			if(instance==null){
-				instance = new FSCMainScript();
+				instance = (FSCMainScript)FindObjectOfType(typeof(FSCMainScript));
 			}
 			return instance;
 
