@@ -904,8 +904,6 @@ public class Character3Script : MonoBehaviour {
 		
 		iTween.MoveTo(GameObject.Find("wound2"), iTween.Hash("x", 0f ,"easeType", iTween.EaseType.linear, "time", 0.5f));
 		
-		isburn2 = true;
-		
 		iscream2 = false;
 		alpha_cream2 = 1;
 		alpha_woundcream2 = 0;

@@ -834,7 +834,6 @@ public class Character2Script : MonoBehaviour {
 		Object.Destroy(GameObject.Find("burn2").GetComponent<tk2dButton>());
 		iTween.MoveTo(GameObject.Find("wound2"),
 		          iTween.Hash("x", -0f,"easeType", iTween.EaseType.spring,"time", 0.5f));
-		isburn2 = true;
 		iscream2 = false;
 		alpha_cream2 = 1.0f;
 		alpha_woundcream2 = 0.0f;
