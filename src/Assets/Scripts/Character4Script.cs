@@ -161,9 +161,9 @@ public class Character4Script : MonoBehaviour {
         }
 
 
-        if (GameObject.Find ("towel").transform.position.x >= (-0.38951369999999996f)) {
+        if (GameObject.Find ("towel").transform.position.x >= (-0.3895137f)) {
             if (GameObject.Find ("towel").transform.position.x <= (1.6104863f)) {
-                if (GameObject.Find ("towel").transform.position.y > (0.6943809999999999f)) {
+                if (GameObject.Find ("towel").transform.position.y > (0.694381f)) {
                     if (GameObject.Find ("towel").transform.position.y < (2.694381f)) {
                         if (istowel == false) {
                             Debug.Log("inside towel");
@@ -380,7 +380,7 @@ public class Character4Script : MonoBehaviour {
         //icecube
 
 
-        if (GameObject.Find ("icecube2").transform.position.x >= (-0.5916440000000001f)) {
+        if (GameObject.Find ("icecube2").transform.position.x >= (-0.591644f)) {
             if (GameObject.Find ("icecube2").transform.position.x <= (1.408356f)) {
                 if (GameObject.Find ("icecube2").transform.position.y > (-1.270902f)) {
                     if (GameObject.Find ("icecube2").transform.position.y < (0.7290979f)) {
@@ -397,7 +397,7 @@ public class Character4Script : MonoBehaviour {
                                     isice2 = true;
                                     Destroy (GameObject.Find ("icecube2").GetComponent<DragSpa> ());
                                     iTween.MoveTo (GameObject.Find ("icecube2"), iTween.Hash ("y", -8f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
-                                    iTween.MoveTo (GameObject.Find ("ice2"), iTween.Hash ("x", -6.650000f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
+                                    iTween.MoveTo (GameObject.Find ("ice2"), iTween.Hash ("x", -6.65f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
                                     GameManager.Instance.pointer_burn1.SetActive (true);
                                     Utils.ZoomInOutModifier(GameObject.Find("star1"),0.5f, 1.1f, 1.1f, 1.1f);
                                     (GameObject.Find ("star1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 1f);
@@ -432,7 +432,7 @@ public class Character4Script : MonoBehaviour {
                                     isblotch1 = true;
                                     Destroy (GameObject.Find ("icecube1").GetComponent<DragSpa> ());
                                     iTween.MoveTo (GameObject.Find ("icecube1"), iTween.Hash ("y", -8f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
-                                    iTween.MoveTo (GameObject.Find ("ice1"), iTween.Hash ("x", -6.650000f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
+                                    iTween.MoveTo (GameObject.Find ("ice1"), iTween.Hash ("x", -6.65f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
                                     GameObject.Find ("tweezer").AddComponent<DragSpa> ();
                                     iTween.MoveTo (GameObject.Find ("tweezer"), iTween.Hash ("x", -0.38f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
                                     GameManager.Instance.pointer_blotch2.SetActive (true);
@@ -446,10 +446,10 @@ public class Character4Script : MonoBehaviour {
                 }
             }
         }
-        if (GameObject.Find ("needle1").transform.position.x >= (0.03680260000000002f)) {
+        if (GameObject.Find ("needle1").transform.position.x >= (0.0368026f)) {
             if (GameObject.Find ("needle1").transform.position.x <= (1.1368026f)) {
                 if (GameObject.Find ("needle1").transform.position.y > (-0.6538796f)) {
-                    if (GameObject.Find ("needle1").transform.position.y < (-0.05387960000000003f)) {
+                    if (GameObject.Find ("needle1").transform.position.y < (-0.0538796f)) {
                         if (isneedle1 == false) {
                             isneedle1 = true;
                             GameObject.Find ("zoomed_cut1").GetComponent<tk2dSpriteAnimator> ().Play ();
@@ -463,10 +463,10 @@ public class Character4Script : MonoBehaviour {
             }
         }
 
-        if (GameObject.Find ("needle2").transform.position.x >= (0.03680260000000002f)) {
+        if (GameObject.Find ("needle2").transform.position.x >= (0.0368026f)) {
             if (GameObject.Find ("needle2").transform.position.x <= (1.1368026f)) {
                 if (GameObject.Find ("needle2").transform.position.y > (-0.6538796f)) {
-                    if (GameObject.Find ("needle2").transform.position.y < (-0.05387960000000003f)) {
+                    if (GameObject.Find ("needle2").transform.position.y < (-0.0538796f)) {
                         if (isneedle2 == false) {
                             isneedle2 = true;
                             GameObject.Find ("zoomed_cut2").GetComponent<tk2dSpriteAnimator> ().Play ();
@@ -480,7 +480,7 @@ public class Character4Script : MonoBehaviour {
         }
 
 
-        if (GameObject.Find ("tweezer").transform.position.x >= (0.11019250000000003f)) {
+        if (GameObject.Find ("tweezer").transform.position.x >= (0.1101925f)) {
             if (GameObject.Find ("tweezer").transform.position.x <= (1.2101925f)) {
                 if (GameObject.Find ("tweezer").transform.position.y > (1.348595f)) {
                     if (GameObject.Find ("tweezer").transform.position.y < (1.948595f)) {
@@ -496,8 +496,8 @@ public class Character4Script : MonoBehaviour {
             }
         }
 
-        if (GameObject.Find ("tweezer").transform.position.x >= (-0.6321494999999999f)) {
-            if (GameObject.Find ("tweezer").transform.position.x <= (0.46785050000000006f)) {
+        if (GameObject.Find ("tweezer").transform.position.x >= (-0.6321495f)) {
+            if (GameObject.Find ("tweezer").transform.position.x <= (0.4678505f)) {
                 if (GameObject.Find ("tweezer").transform.position.y > (0.3371536f)) {
                     if (GameObject.Find ("tweezer").transform.position.y < (0.9371536f)) {
                         if (isblotch2 == false && isblotch1 == true) {
@@ -515,7 +515,7 @@ public class Character4Script : MonoBehaviour {
         //crab
         if (GameObject.Find ("cutter").transform.position.x >= (1.121442f)) {
             if (GameObject.Find ("cutter").transform.position.x <= (2.221442f)) {
-                if (GameObject.Find ("cutter").transform.position.y > (-0.05889739999999999f)) {
+                if (GameObject.Find ("cutter").transform.position.y > (-0.0588974f)) {
                     if (GameObject.Find ("cutter").transform.position.y < (0.5411026f)) {
                         if (iscut1 == false) {
                             Destroy (GameObject.Find ("cutter").GetComponent<DragSpa> ());
@@ -529,7 +529,7 @@ public class Character4Script : MonoBehaviour {
             }
         }
 
-        if (GameObject.Find ("cutter").transform.position.x >= (0.06665080000000001f)) {
+        if (GameObject.Find ("cutter").transform.position.x >= (0.0666508f)) {
             if (GameObject.Find ("cutter").transform.position.x <= (1.1666508f)) {
                 if (GameObject.Find ("cutter").transform.position.y > (-2.335908f)) {
                     if (GameObject.Find ("cutter").transform.position.y < (-1.735908f)) {
@@ -547,7 +547,7 @@ public class Character4Script : MonoBehaviour {
 
         //rope
         if (GameObject.Find ("scissor").transform.position.x >= (0.746723f)) {
-            if (GameObject.Find ("scissor").transform.position.x <= (1.8467230000000001f)) {
+            if (GameObject.Find ("scissor").transform.position.x <= (1.846723f)) {
                 if (GameObject.Find ("scissor").transform.position.y > (1.230213f)) {
                     if (GameObject.Find ("scissor").transform.position.y < (1.830213f)) {
                         if (isrope1 == false) {
@@ -563,7 +563,7 @@ public class Character4Script : MonoBehaviour {
         }
 
         if (GameObject.Find ("scissor").transform.position.x >= (0.4484105f)) {
-            if (GameObject.Find ("scissor").transform.position.x <= (1.5484105000000001f)) {
+            if (GameObject.Find ("scissor").transform.position.x <= (1.5484105f)) {
                 if (GameObject.Find ("scissor").transform.position.y > (0.241072f)) {
                     if (GameObject.Find ("scissor").transform.position.y < (0.841072f)) {
                         if (isrope2 == false) {
@@ -579,7 +579,7 @@ public class Character4Script : MonoBehaviour {
         }
         if (GameObject.Find ("scissor").transform.position.x >= (-0.39942432f)) {
             if (GameObject.Find ("scissor").transform.position.x <= (0.70057568f)) {
-                if (GameObject.Find ("scissor").transform.position.y > (0.17826930000000002f)) {
+                if (GameObject.Find ("scissor").transform.position.y > (0.1782693f)) {
                     if (GameObject.Find ("scissor").transform.position.y < (0.7782693f)) {
                         if (isrope3 == false) {
                             GameObject.Find ("scissor").GetComponent<tk2dSpriteAnimator> ().Play ();
@@ -593,10 +593,10 @@ public class Character4Script : MonoBehaviour {
             }
         }
 
-        if (GameObject.Find ("scissor").transform.position.x >= (0.6996207000000001f)) {
-            if (GameObject.Find ("scissor").transform.position.x <= (1.7996207000000002f)) {
+        if (GameObject.Find ("scissor").transform.position.x >= (0.6996207f)) {
+            if (GameObject.Find ("scissor").transform.position.x <= (1.7996207f)) {
                 if (GameObject.Find ("scissor").transform.position.y > (-1.0934828f)) {
-                    if (GameObject.Find ("scissor").transform.position.y < (-0.49348280000000005f)) {
+                    if (GameObject.Find ("scissor").transform.position.y < (-0.4934828f)) {
                         if (isrope4 == false) {
                             GameObject.Find ("scissor").GetComponent<tk2dSpriteAnimator> ().Play ();
                             isrope4 = true;
@@ -608,10 +608,10 @@ public class Character4Script : MonoBehaviour {
                 }
             }
         }
-        if (GameObject.Find ("scissor").transform.position.x >= (0.9153739999999999f)) {
+        if (GameObject.Find ("scissor").transform.position.x >= (0.915374f)) {
             if (GameObject.Find ("scissor").transform.position.x <= (2.015374f)) {
                 if (GameObject.Find ("scissor").transform.position.y > (-1.99918f)) {
-                    if (GameObject.Find ("scissor").transform.position.y < (-1.3991799999999999f)) {
+                    if (GameObject.Find ("scissor").transform.position.y < (-1.39918f)) {
                         if (isrope5 == false) {
                             GameObject.Find ("scissor").GetComponent<tk2dSpriteAnimator> ().Play ();
                             isrope5 = true;
@@ -623,9 +623,9 @@ public class Character4Script : MonoBehaviour {
                 }
             }
         }
-        if (GameObject.Find ("scissor").transform.position.x >= (1.2648439999999999f)) {
-            if (GameObject.Find ("scissor").transform.position.x <= (2.3648439999999997f)) {
-                if (GameObject.Find ("scissor").transform.position.y > (-3.1973689999999997f)) {
+        if (GameObject.Find ("scissor").transform.position.x >= (1.264844f)) {
+            if (GameObject.Find ("scissor").transform.position.x <= (2.364844f)) {
+                if (GameObject.Find ("scissor").transform.position.y > (-3.197369f)) {
                     if (GameObject.Find ("scissor").transform.position.y < (-2.597369f)) {
                         if (isrope6 == false) {
                             GameObject.Find ("scissor").GetComponent<tk2dSpriteAnimator> ().Play ();
@@ -803,12 +803,12 @@ public class Character4Script : MonoBehaviour {
     }
     void oncrab1(){
         GameManager.Instance.pointer_cut1.SetActive(false);
-        GameObject.Find("cutter").transform.position = new Vector2 (3.550000f,1.670023f);
+        GameObject.Find("cutter").transform.position = new Vector2 (3.55f,1.670023f);
         iTween.MoveTo(GameObject.Find("cut1"),iTween.Hash("x",0f,"easeType",iTween.EaseType.spring,"time",0.5f));
     }
     void oncrab2(){
         GameManager.Instance.pointer_cut2.SetActive(false);
-        GameObject.Find("cutter").transform.position = new Vector2 (3.550000f,1.670023f);
+        GameObject.Find("cutter").transform.position = new Vector2 (3.55f,1.670023f);
         iTween.MoveTo(GameObject.Find("cut2"),iTween.Hash("x",0f,"easeType",iTween.EaseType.spring,"time",  0.5f));
     }
     void OnAnimationCut1Complete(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
@@ -850,14 +850,14 @@ public class Character4Script : MonoBehaviour {
     }
     void ontwig1(){
         GameManager.Instance.pointer_blotch1.SetActive(false);
-        GameObject.Find("tweezer").transform.position = new Vector2(3.550000f, 1.670023f);
+        GameObject.Find("tweezer").transform.position = new Vector2(3.55f, 1.670023f);
         iTween.MoveTo(GameObject.Find("ice1"),iTween.Hash("x",0f,"easeType",iTween.EaseType.spring,"time",0.5f));
       
     }
     void ontwig2(){
         GameManager.Instance.pointer_blotch2.SetActive(false);
         Destroy(GameObject.Find ("tweezer").GetComponent<DragSpa> ());
-        GameObject.Find("tweezer").transform.position = new Vector2(3.550000f, 1.670023f);
+        GameObject.Find("tweezer").transform.position = new Vector2(3.55f, 1.670023f);
         iTween.MoveTo(GameObject.Find("ice2"),iTween.Hash("x",0f,"easeType",iTween.EaseType.spring,"time",0.5f));
     }
 

@@ -695,7 +695,7 @@ public class Dressup : MonoBehaviour {
 			}
 
 			iTween.MoveTo(GameObject.Find("dialog_nailcolor") , iTween.Hash ("x" , -2.62676f ,"easeType", iTween.EaseType.easeOutExpo, "time" , 0.1f) );
-			iTween.MoveTo(GameObject.Find("zoomed") , iTween.Hash ("x" , -0f ,"easeType", iTween.EaseType.easeOutExpo, "time" , 0.5f) );
+			iTween.MoveTo(GameObject.Find("zoomed") , iTween.Hash ("x" , 0f ,"easeType", iTween.EaseType.easeOutExpo, "time" , 0.5f) );
 			GameManager.Instance.i_SelectedItem = pItemNumber;
 			GameManager.Instance.i_Selectednailcolor = pItemNumber;
 		}

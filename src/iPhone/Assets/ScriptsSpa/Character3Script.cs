@@ -200,8 +200,8 @@ public class Character3Script : MonoBehaviour {
     	}
     	
     	
-    	if(GameObject.Find("icecube2").transform.position.x >= -0.5916440 
-			&& GameObject.Find("icecube2").transform.position.x <= 1.4083560 
+    	if(GameObject.Find("icecube2").transform.position.x >= -0.591644 
+			&& GameObject.Find("icecube2").transform.position.x <= 1.408356 
 			&& GameObject.Find("icecube2").transform.position.y > -1.2709021 
 			&& GameObject.Find("icecube2").transform.position.y < 0.7290979 
 			&& !isblotch2)
@@ -238,8 +238,8 @@ public class Character3Script : MonoBehaviour {
 			}
 		}
 		
-		if(GameObject.Find("icecube1").transform.position.x >= -0.5916440 
-			&& GameObject.Find("icecube1").transform.position.x <= 1.4083560 
+		if(GameObject.Find("icecube1").transform.position.x >= -0.591644 
+			&& GameObject.Find("icecube1").transform.position.x <= 1.408356 
 			&& GameObject.Find("icecube1").transform.position.y > -1.2709021 
 			&& GameObject.Find("icecube1").transform.position.y < 0.7290979 
 			&& !isblotch1)
@@ -423,7 +423,7 @@ public class Character3Script : MonoBehaviour {
 		
 		
 		
-		if(GameObject.Find("needle1").transform.position.x >= 0.03680260 
+		if(GameObject.Find("needle1").transform.position.x >= 0.0368026 
 			&& GameObject.Find("needle1").transform.position.x <= 1.1368026 
 			&& GameObject.Find("needle1").transform.position.y > -0.6538796 
 			&& GameObject.Find("needle1").transform.position.y < -0.0538796 
@@ -441,7 +441,7 @@ public class Character3Script : MonoBehaviour {
 		
 		
 		
-		if(GameObject.Find("needle2").transform.position.x >= 0.03680260 
+		if(GameObject.Find("needle2").transform.position.x >= 0.0368026 
 			&& GameObject.Find("needle2").transform.position.x <= 1.1368026 
 			&& GameObject.Find("needle2").transform.position.y > -0.6538796 
 			&& GameObject.Find("needle2").transform.position.y < -0.0538796 
@@ -459,7 +459,7 @@ public class Character3Script : MonoBehaviour {
 		
 		
 		if(GameObject.Find("tweezer").transform.position.x >= -1.480315 
-			&& GameObject.Find("tweezer").transform.position.x <= -0.3803150 
+			&& GameObject.Find("tweezer").transform.position.x <= -0.380315 
 			&& GameObject.Find("tweezer").transform.position.y > 0.5117138 
 			&& GameObject.Find("tweezer").transform.position.y < 1.1117138 
 			&& !iscut1)
@@ -481,8 +481,8 @@ public class Character3Script : MonoBehaviour {
 		
 		if(GameObject.Find("tweezer").transform.position.x >= -0.5398845 
 			&& GameObject.Find("tweezer").transform.position.x <= 0.5601155 
-			&& GameObject.Find("tweezer").transform.position.y > -1.9890150 
-			&& GameObject.Find("tweezer").transform.position.y < -1.3890150 
+			&& GameObject.Find("tweezer").transform.position.y > -1.989015 
+			&& GameObject.Find("tweezer").transform.position.y < -1.389015 
 			&& !iscut2
 			&& iscut1
 			)
@@ -552,7 +552,7 @@ public class Character3Script : MonoBehaviour {
 		}
 		
 		if(GameObject.Find("fire_extinguisher").transform.position.x >= -2.23745118 
-			&& GameObject.Find("fire_extinguisher").transform.position.x <= 2.3625488199999998 
+			&& GameObject.Find("fire_extinguisher").transform.position.x <= 2.36254882 
 			&& GameObject.Find("fire_extinguisher").transform.position.y > -3.6267639 
 			&& GameObject.Find("fire_extinguisher").transform.position.y < 4.3732361 
 			&& !isfire
@@ -583,8 +583,8 @@ public class Character3Script : MonoBehaviour {
 		
 		if(GameObject.Find("cutter").transform.position.x >= 0.5632534 
 			&& GameObject.Find("cutter").transform.position.x <= 1.6632534 
-			&& GameObject.Find("cutter").transform.position.y > 1.6852010 
-			&& GameObject.Find("cutter").transform.position.y < 2.2852010 
+			&& GameObject.Find("cutter").transform.position.y > 1.685201 
+			&& GameObject.Find("cutter").transform.position.y < 2.285201 
 			&& !isrope1)
 		{
 			GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
@@ -599,8 +599,8 @@ public class Character3Script : MonoBehaviour {
 		
 		
 		
-		if(GameObject.Find("cutter").transform.position.x >= 0.7510760 
-			&& GameObject.Find("cutter").transform.position.x <= 1.8510760 
+		if(GameObject.Find("cutter").transform.position.x >= 0.751076 
+			&& GameObject.Find("cutter").transform.position.x <= 1.851076 
 			&& GameObject.Find("cutter").transform.position.y > 0.3078349 
 			&& GameObject.Find("cutter").transform.position.y < 0.9078349 
 			&& !isrope2)
@@ -616,8 +616,8 @@ public class Character3Script : MonoBehaviour {
 		}
 		
 		
-		if(GameObject.Find("cutter").transform.position.x >= 0.6467300 
-			&& GameObject.Find("cutter").transform.position.x <= 1.7467300 
+		if(GameObject.Find("cutter").transform.position.x >= 0.64673 
+			&& GameObject.Find("cutter").transform.position.x <= 1.74673 
 			&& GameObject.Find("cutter").transform.position.y > -0.9234463 
 			&& GameObject.Find("cutter").transform.position.y < -0.3234463 
 			&& !isrope3)
@@ -637,8 +637,8 @@ public class Character3Script : MonoBehaviour {
 		
 		if(GameObject.Find("cutter").transform.position.x >= 0.6258609 
 			&& GameObject.Find("cutter").transform.position.x <= 1.7258609 
-			&& GameObject.Find("cutter").transform.position.y > -1.8834280 
-			&& GameObject.Find("cutter").transform.position.y < -1.2834280 
+			&& GameObject.Find("cutter").transform.position.y > -1.883428 
+			&& GameObject.Find("cutter").transform.position.y < -1.283428 
 			&& !isrope4)
 		{
 			GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
@@ -654,8 +654,8 @@ public class Character3Script : MonoBehaviour {
 		
 		if(GameObject.Find("cutter").transform.position.x >= 0.6884684 
 			&& GameObject.Find("cutter").transform.position.x <= 1.7884684 
-			&& GameObject.Find("cutter").transform.position.y > -2.4886340 
-			&& GameObject.Find("cutter").transform.position.y < -1.8886340 
+			&& GameObject.Find("cutter").transform.position.y > -2.488634 
+			&& GameObject.Find("cutter").transform.position.y < -1.888634 
 			&& !isrope5)
 		{
 			GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
@@ -671,10 +671,10 @@ public class Character3Script : MonoBehaviour {
 		
 		
 		
-		if(GameObject.Find("cutter").transform.position.x >= 0.7928140 
-			&& GameObject.Find("cutter").transform.position.x <= 1.8928140 
-			&& GameObject.Find("cutter").transform.position.y > -3.3234010 
-			&& GameObject.Find("cutter").transform.position.y < -2.7234010 
+		if(GameObject.Find("cutter").transform.position.x >= 0.792814 
+			&& GameObject.Find("cutter").transform.position.x <= 1.892814 
+			&& GameObject.Find("cutter").transform.position.y > -3.323401 
+			&& GameObject.Find("cutter").transform.position.y < -2.723401 
 			&& !isrope6)
 		{
 			GameObject.Find("cutter").GetComponent<tk2dSpriteAnimator>().Play();
@@ -807,7 +807,7 @@ public class Character3Script : MonoBehaviour {
 		GameManager.Instance.pointer_cut1.SetActive(true);
 		Utils.ZoomInOutModifier(GameManager.Instance.pointer_cut1, 0.5f, 1.1f, 1.1f, 1.1f);
 		
-		iTween.MoveTo(GameObject.Find("tweezer"), iTween.Hash("x", -0.3800000f ,"easeType", iTween.EaseType.easeOutExpo, "time", 1f));
+		iTween.MoveTo(GameObject.Find("tweezer"), iTween.Hash("x", -0.38f ,"easeType", iTween.EaseType.easeOutExpo, "time", 1f));
 		
 		Destroy (GameObject.Find("btn_tweezer").GetComponent<iTween>());
 		Destroy (GameObject.Find("btn_tweezer").GetComponent<tk2dButton>());
@@ -838,7 +838,7 @@ public class Character3Script : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("cut1"), iTween.Hash("x", -8.23f ,"easeType", iTween.EaseType.linear, "time", 0.5f));
 		
 		GameObject.Find("tweezer").AddComponent<DragSpa>();
-		iTween.MoveTo(GameObject.Find("tweezer"), iTween.Hash("x", -0.3800000f ,"easeType", iTween.EaseType.easeOutExpo, "time", 1f));
+		iTween.MoveTo(GameObject.Find("tweezer"), iTween.Hash("x", -0.38f ,"easeType", iTween.EaseType.easeOutExpo, "time", 1f));
 		
 		GameManager.Instance.pointer_cut2.SetActive(true);
 		Utils.ZoomInOutModifier(GameManager.Instance.pointer_cut2, 0.5f, 1.1f, 1.1f, 1.1f);
@@ -963,7 +963,7 @@ public class Character3Script : MonoBehaviour {
 		
 		GameObject.Find("btn_xray").transform.GetComponent<tk2dSprite>().color = new Color(1,1,1,0.7f);
 		
-		iTween.MoveTo(GameObject.Find("xray"), iTween.Hash("x", 15.660f, "easeType", iTween.EaseType.linear, "time", 0.5f));
+		iTween.MoveTo(GameObject.Find("xray"), iTween.Hash("x", 15.66f, "easeType", iTween.EaseType.linear, "time", 0.5f));
 		
 		
 	}
@@ -977,7 +977,7 @@ public class Character3Script : MonoBehaviour {
 	void OnAnimationComplete(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
 	{
 		playSparkles();
-		iTween.MoveTo(GameObject.Find("xray"), iTween.Hash("x", -6.000000f ,"easeType", iTween.EaseType.linear, "time", 0.5f));
+		iTween.MoveTo(GameObject.Find("xray"), iTween.Hash("x", -6f ,"easeType", iTween.EaseType.linear, "time", 0.5f));
 		
 		GameObject.Find("blackness1").transform.GetComponent<tk2dSprite>().color = new Color(1,1,1,0);
 		GameObject.Find("blackness2").transform.GetComponent<tk2dSprite>().color = new Color(1,1,1,0);
@@ -1026,7 +1026,7 @@ public class Character3Script : MonoBehaviour {
 		if(PlayerPrefs.GetInt("fb_dialog", 0) > 0)
 		{
 			iTween.MoveTo(GameObject.Find("fb_btns"), iTween.Hash("x", -6, "speed", 5f));
-			iTween.MoveTo(GameObject.Find("fb_dialog"), iTween.Hash("x", .020f, "speed", 5.5f,  "time", 0.5f));
+			iTween.MoveTo(GameObject.Find("fb_dialog"), iTween.Hash("x", 0.02f, "speed", 5.5f,  "time", 0.5f));
 		}else{
 			iTween.MoveTo(GameObject.Find("fb_btns"), iTween.Hash("x", -2.88, "speed", 5f));
 		}
@@ -1041,7 +1041,7 @@ public class Character3Script : MonoBehaviour {
 	{
 		GameObject.Find("btnpress").audio.Play();
 		iTween.MoveTo(GameObject.Find("fb_btns"), iTween.Hash("x", -2.88, "speed", 5f));
-		iTween.MoveTo(GameObject.Find("fb_dialog"), iTween.Hash("x", -8.940f, "speed", 5.5f,  "time", 0.5f));
+		iTween.MoveTo(GameObject.Find("fb_dialog"), iTween.Hash("x", -8.94f, "speed", 5.5f,  "time", 0.5f));
 	}
 	
 	IEnumerator White()

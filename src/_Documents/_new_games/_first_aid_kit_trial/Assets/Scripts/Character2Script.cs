@@ -130,11 +130,11 @@ public class Character2Script : MonoBehaviour {
 		if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
 			Application.LoadLevel(7);
 		
-		if(GameObject.Find("icecube2").transform.position.x >= -0.5916440000000001f)
+		if(GameObject.Find("icecube2").transform.position.x >= -0.591644f)
 		{
 			if(GameObject.Find("icecube2").transform.position.x <= 1.408356f)
 			{
-				if(GameObject.Find("icecube2").transform.position.y > -1.27090210f)
+				if(GameObject.Find("icecube2").transform.position.y > -1.2709021f)
 				{
 					if(GameObject.Find("icecube2").transform.position.y < 0.7290979f && !isblotch2)
 					{
@@ -170,11 +170,11 @@ public class Character2Script : MonoBehaviour {
 			}
 		}
 		
-		if(GameObject.Find("icecube1").transform.position.x >= -0.5916440000000001f)
+		if(GameObject.Find("icecube1").transform.position.x >= -0.591644f)
 		{
 			if(GameObject.Find("icecube1").transform.position.x <= 1.408356f)
 			{
-				if(GameObject.Find("icecube1").transform.position.y > -1.27090210f)
+				if(GameObject.Find("icecube1").transform.position.y > -1.2709021f)
 				{
 					if(GameObject.Find("icecube1").transform.position.y < 0.7290979f && !isblotch1)
 					{
@@ -334,13 +334,13 @@ public class Character2Script : MonoBehaviour {
 		}
 		
 		
-		if(GameObject.Find("needle1").transform.position.x >= 0.03680260000000002f)
+		if(GameObject.Find("needle1").transform.position.x >= 0.0368026f)
 		{
 			if(GameObject.Find("needle1").transform.position.x <= 1.1368026f)
 			{
 				if(GameObject.Find("needle1").transform.position.y > -0.6538796f)
 				{
-					if(GameObject.Find("needle1").transform.position.y < -0.05387960000000003f && !isneedle1)
+					if(GameObject.Find("needle1").transform.position.y < -0.0538796f && !isneedle1)
 					{
 						isneedle1 = true;
 						
@@ -355,13 +355,13 @@ public class Character2Script : MonoBehaviour {
 			}
 		}
 		
-		if(GameObject.Find("needle2").transform.position.x >= 0.03680260000000002f)
+		if(GameObject.Find("needle2").transform.position.x >= 0.0368026f)
 		{
 			if(GameObject.Find("needle2").transform.position.x <= 1.1368026f)
 			{
 				if(GameObject.Find("needle2").transform.position.y > -0.6538796f)
 				{
-					if(GameObject.Find("needle2").transform.position.y < -0.05387960000000003f && !isneedle2)
+					if(GameObject.Find("needle2").transform.position.y < -0.0538796f && !isneedle2)
 					{
 						isneedle2 = true;
 						
@@ -375,13 +375,13 @@ public class Character2Script : MonoBehaviour {
 				}
 			}
 		}
-		if(GameObject.Find("tweezer").transform.position.x >= -0.7115012000000001f)
+		if(GameObject.Find("tweezer").transform.position.x >= -0.7115012f)
 		{
-			if(GameObject.Find("tweezer").transform.position.x <= -0.11150120000000002f)
+			if(GameObject.Find("tweezer").transform.position.x <= -0.1115012f)
 			{
 				if(GameObject.Find("tweezer").transform.position.y > -1.39936f)
 				{
-					if(GameObject.Find("tweezer").transform.position.y < -0.7993599999999998f && !isfork)
+					if(GameObject.Find("tweezer").transform.position.y < -0.79936f && !isfork)
 					{
 						GameObject.Find("tweezer").GetComponent<tk2dSpriteAnimator>().Play();
 						isfork = true;
@@ -452,7 +452,7 @@ public class Character2Script : MonoBehaviour {
 		//fire move
 		if(GameObject.Find("fire_extinguisher").transform.position.x >= -2.23745118f)
 		{
-			if(GameObject.Find("fire_extinguisher").transform.position.x <= 2.3625488199999998f)
+			if(GameObject.Find("fire_extinguisher").transform.position.x <= 2.36254882f)
 			{
 				if(GameObject.Find("fire_extinguisher").transform.position.y > -3.6267639f)
 				{
@@ -477,11 +477,11 @@ public class Character2Script : MonoBehaviour {
 		}
 		
 		//knife
-		if(GameObject.Find("knife").transform.position.x >= 0.9549799999999999f)
+		if(GameObject.Find("knife").transform.position.x >= 0.95498f)
 		{
 			if(GameObject.Find("knife").transform.position.x <= 2.05498f)
 			{
-				if(GameObject.Find("knife").transform.position.y > 1.9914180000000001f)
+				if(GameObject.Find("knife").transform.position.y > 1.991418f)
 				{
 					if(GameObject.Find("knife").transform.position.y < 2.591418f && !isrope1)
 					{
@@ -498,7 +498,7 @@ public class Character2Script : MonoBehaviour {
 			}
 		}
 		
-		if(GameObject.Find("knife").transform.position.x >= 0.9348690000000001f)
+		if(GameObject.Find("knife").transform.position.x >= 0.934869f)
 		{
 			if(GameObject.Find("knife").transform.position.x <= 2.034869)
 			{
@@ -520,11 +520,11 @@ public class Character2Script : MonoBehaviour {
 		}
 		
 		//knife
-		if(GameObject.Find("knife").transform.position.x >= 0.8544240000000001f)
+		if(GameObject.Find("knife").transform.position.x >= 0.854424f)
 		{
-			if(GameObject.Find("knife").transform.position.x <= 1.9544240000000001f)
+			if(GameObject.Find("knife").transform.position.x <= 1.954424f)
 			{
-				if(GameObject.Find("knife").transform.position.y > -0.5023547999999999f)
+				if(GameObject.Find("knife").transform.position.y > -0.5023548f)
 				{
 					if(GameObject.Find("knife").transform.position.y < 0.0976452f && !isrope3)
 					{
@@ -541,13 +541,13 @@ public class Character2Script : MonoBehaviour {
 		}
 		
 		//knife
-		if(GameObject.Find("knife").transform.position.x >= 0.9952020000000001f)
+		if(GameObject.Find("knife").transform.position.x >= 0.995202f)
 		{
 			if(GameObject.Find("knife").transform.position.x <= 2.095202f)
 			{
 				if(GameObject.Find("knife").transform.position.y > -1.2665757f)
 				{
-					if(GameObject.Find("knife").transform.position.y < -0.6665757000000001f && !isrope4)
+					if(GameObject.Find("knife").transform.position.y < -0.6665757f && !isrope4)
 					{
 						isrope4 = true;
 						GameObject.Find("sound_knife").audio.Play();
@@ -566,7 +566,7 @@ public class Character2Script : MonoBehaviour {
 		{
 			if(GameObject.Find("knife").transform.position.x <= 1.974535f)
 			{
-				if(GameObject.Find("knife").transform.position.y > -2.0710189999999998f)
+				if(GameObject.Find("knife").transform.position.y > -2.071019f)
 				{
 					if(GameObject.Find("knife").transform.position.y < -1.471019f && !isrope5)
 					{
@@ -583,7 +583,7 @@ public class Character2Script : MonoBehaviour {
 		}
 		
 		//knife
-		if(GameObject.Find("knife").transform.position.x >= 0.7940909999999999f)
+		if(GameObject.Find("knife").transform.position.x >= 0.794091f)
 		{
 			if(GameObject.Find("knife").transform.position.x <= 1.894091f)
 			{
@@ -759,7 +759,7 @@ public class Character2Script : MonoBehaviour {
 		Object.Destroy(GameObject.Find("tweezer").GetComponent<DragSpa>());
 		GameObject.Find("tweezer").transform.position = new Vector2(3.55f,1.670023f);
 			iTween.MoveTo(GameObject.Find("cut1"),
-		          iTween.Hash("x", -0f,"easeType", iTween.EaseType.spring,"time", 0.5f));
+		          iTween.Hash("x", 0f,"easeType", iTween.EaseType.spring,"time", 0.5f));
 	}
 	
 	// On Bottle Complete
@@ -769,7 +769,7 @@ public class Character2Script : MonoBehaviour {
 		Object.Destroy(GameObject.Find("tweezer").GetComponent<DragSpa>());
 		GameObject.Find("tweezer").transform.position = new Vector2(3.55f,1.670023f);
 			iTween.MoveTo(GameObject.Find("cut2"),
-		          iTween.Hash("x", -0f,"easeType", iTween.EaseType.spring,"time", 0.5f));
+		          iTween.Hash("x", 0f,"easeType", iTween.EaseType.spring,"time", 0.5f));
 	}
 	
 	//Animation Complete
@@ -819,7 +819,7 @@ public class Character2Script : MonoBehaviour {
 		Object.Destroy(GameObject.Find("burn1").GetComponent<iTween>());
 		Object.Destroy(GameObject.Find("burn1").GetComponent<tk2dButton>());
 		iTween.MoveTo(GameObject.Find("wound1"),
-		          iTween.Hash("x", -0f,"easeType", iTween.EaseType.spring,"time", 0.5f));
+		          iTween.Hash("x", 0f,"easeType", iTween.EaseType.spring,"time", 0.5f));
 		isburn1 = true;
 		iscream1 = false;
 		alpha_cream1 = 1.0f;
@@ -833,7 +833,7 @@ public class Character2Script : MonoBehaviour {
 		Object.Destroy(GameObject.Find("burn2").GetComponent<iTween>());
 		Object.Destroy(GameObject.Find("burn2").GetComponent<tk2dButton>());
 		iTween.MoveTo(GameObject.Find("wound2"),
-		          iTween.Hash("x", -0f,"easeType", iTween.EaseType.spring,"time", 0.5f));
+		          iTween.Hash("x", 0f,"easeType", iTween.EaseType.spring,"time", 0.5f));
 		iscream2 = false;
 		alpha_cream2 = 1.0f;
 		alpha_woundcream2 = 0.0f;
@@ -859,7 +859,7 @@ public class Character2Script : MonoBehaviour {
 		Object.Destroy(GameObject.Find("blotch1").GetComponent<iTween>());
 		Object.Destroy(GameObject.Find("blotch1").GetComponent<tk2dButton>());
 		iTween.MoveTo(GameObject.Find("ice1"),
-		          iTween.Hash("x", -0f,"easeType", iTween.EaseType.spring,"time", 0.5f));
+		          iTween.Hash("x", 0f,"easeType", iTween.EaseType.spring,"time", 0.5f));
 	}
 	void blotch2()
 	{
@@ -867,7 +867,7 @@ public class Character2Script : MonoBehaviour {
 		Object.Destroy(GameObject.Find("blotch2").GetComponent<iTween>());
 		Object.Destroy(GameObject.Find("blotch2").GetComponent<tk2dButton>());
 		iTween.MoveTo(GameObject.Find("ice2"),
-		          iTween.Hash("x", -0f,"easeType", iTween.EaseType.spring,"time", 0.5f));
+		          iTween.Hash("x", 0f,"easeType", iTween.EaseType.spring,"time", 0.5f));
 	}
 	
 	void xray()
