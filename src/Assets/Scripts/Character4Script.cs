@@ -134,19 +134,19 @@ public class Character4Script : MonoBehaviour {
             }
         }
         
-        if (GameObject.Find ("cotton1").transform.position.x >= (-0.6636058f)) {
-            if (GameObject.Find ("cotton1").transform.position.x <= (1.3363942f)) {
-                if (GameObject.Find ("cotton1").transform.position.y > (-1.111569f)) {
-                    if (GameObject.Find ("cotton1").transform.position.y < (0.8884308f)) {
+        if (GameObject.Find ("cotton1").transform.position.x >= -0.6636058f) {
+            if (GameObject.Find ("cotton1").transform.position.x <= 1.3363942f) {
+                if (GameObject.Find ("cotton1").transform.position.y > -1.111569f) {
+                    if (GameObject.Find ("cotton1").transform.position.y < 0.8884308f) {
                         if (iscotton1 == false) {
                             if (GameObject.Find ("sound_soap").audio.isPlaying == false) {
                                 GameObject.Find ("sound_soap").audio.Play ();
                             }
                             if (alpha_cotton1 > 0) {
                                 alpha_cotton1 = alpha_cotton1 - 0.008f;
-                                (GameObject.Find ("zoomed_burn2").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_cream1);
-                                if(  (alpha_cream1) <= 0.5){
-                                    (GameObject.Find ("cotton1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0);
+                                GameObject.Find ("zoomed_burn2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_cream1);
+                                if(alpha_cream1 <= 0.5){
+                                    GameObject.Find ("cotton1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
                                     GameObject.Find ("sound_soap").audio.Stop ();
                                     iscotton1 = true;
                                     Destroy (GameObject.Find ("cotton1").GetComponent<DragSpa> ());
@@ -161,17 +161,17 @@ public class Character4Script : MonoBehaviour {
         }
 
 
-        if (GameObject.Find ("towel").transform.position.x >= (-0.3895137f)) {
-            if (GameObject.Find ("towel").transform.position.x <= (1.6104863f)) {
-                if (GameObject.Find ("towel").transform.position.y > (0.694381f)) {
-                    if (GameObject.Find ("towel").transform.position.y < (2.694381f)) {
+        if (GameObject.Find ("towel").transform.position.x >= -0.3895137f) {
+            if (GameObject.Find ("towel").transform.position.x <= 1.6104863f) {
+                if (GameObject.Find ("towel").transform.position.y > 0.694381f) {
+                    if (GameObject.Find ("towel").transform.position.y < 2.694381f) {
                         if (istowel == false) {
                             Debug.Log("inside towel");
                             if (alpha_water > 0.0f) {
                                 alpha_water = alpha_water - 0.005f;
-                                (GameObject.Find ("water").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_water);
+                                GameObject.Find ("water").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_water);
 
-                                if(  (alpha_water) <= 0.0f){
+                                if(alpha_water <= 0.0f){
                                     
                                     istowel = true;
                                     Destroy (GameObject.Find ("towel").GetComponent<DragSpa> ());
@@ -180,9 +180,9 @@ public class Character4Script : MonoBehaviour {
                                     GameObject.Find ("water_particles").GetComponent<ParticleSystem>().Stop();
 
                                     Utils.ZoomInOutModifier(GameObject.Find("nxtbtn"),0.5f, 1.1f, 1.1f, 1.1f);
-                                    (GameObject.Find ("skin_patch").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
-                                    (GameObject.Find ("skin_patch1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
-                                    (GameObject.Find ("skin_patch2").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
+                                    GameObject.Find ("skin_patch").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
+                                    GameObject.Find ("skin_patch1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
+                                    GameObject.Find ("skin_patch2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
                                     
                                     playSparkles();
                                 }
@@ -200,17 +200,17 @@ public class Character4Script : MonoBehaviour {
             if (alpha_woundcream2 > 0) {
                 alpha_woundcream2 = alpha_woundcream2 - 0.012f;
                 alpha_cotton2 = alpha_cotton2 - 0.012f;
-                (GameObject.Find ("zoomed_starfish2").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_woundcream1);
-                (GameObject.Find ("burn2").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_woundcream2);
-                (GameObject.Find ("cream_wound2").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_woundcream2);
-                (GameObject.Find ("zoomed_burn2").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_cotton2);
+                GameObject.Find ("zoomed_starfish2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_woundcream1);
+                GameObject.Find ("burn2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_woundcream2);
+                GameObject.Find ("cream_wound2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_woundcream2);
+                GameObject.Find ("zoomed_burn2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_cotton2);
 
                 if (alpha_woundcream2 <= 0) {
                     iTween.MoveTo (GameObject.Find ("wound2"), iTween.Hash ("x", -8.23f, "easeType", iTween.EaseType.spring, "time", 0.5f));
                     GameObject.Find ("cream2").transform.position = new Vector2 (1.598772f, -1.059584f);
                     GameObject.Find ("sound_soap").audio.Stop ();
                     iscream2 = false;
-                    (GameObject.Find ("btn_meter").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 1f);
+                    GameObject.Find ("btn_meter").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
                     GameObject.Find ("btn_meter").AddComponent<tk2dButton> ();
                     GameObject.Find ("btn_meter").GetComponent<tk2dButton> ().viewCamera = GameObject.Find ("tk2dCamera").camera;
                     GameObject.Find ("btn_meter").GetComponent<tk2dButton> ().targetObject = GameObject.Find ("FinalSceneObject");
@@ -222,8 +222,8 @@ public class Character4Script : MonoBehaviour {
         }
 
 
-        if (GameObject.Find ("cream2").transform.position.x >= (-0.6636058f)) {
-            if (GameObject.Find ("cream2").transform.position.x <= (1.3363942f)) {
+        if (GameObject.Find ("cream2").transform.position.x >= -0.6636058f) {
+            if (GameObject.Find ("cream2").transform.position.x <= 1.3363942f) {
                 if (GameObject.Find ("cream2").transform.position.y > -1.111569f) {
                     if (GameObject.Find ("cream2").transform.position.y < 0.8884308f) {
                         if (iscream2 == false) {
@@ -235,10 +235,10 @@ public class Character4Script : MonoBehaviour {
                                 alpha_cream2 = alpha_cream2 - 0.008f;
                                 alpha_woundcream2 = alpha_woundcream2 + 0.016f;
 
-                                (GameObject.Find ("cream2").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_cream2);
-                                (GameObject.Find ("cream_wound2").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_woundcream2);
+                                GameObject.Find ("cream2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_cream2);
+                                GameObject.Find ("cream_wound2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_woundcream2);
                                 if (alpha_cream2 <= 0.5) {
-                                    (GameObject.Find ("cream2").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0);
+                                    GameObject.Find ("cream2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
                                     GameObject.Find ("sound_soap").audio.Stop ();
                                     iscream2 = true;
 
@@ -259,10 +259,10 @@ public class Character4Script : MonoBehaviour {
             if (alpha_woundcream1 > 0) {
                 alpha_woundcream1 = alpha_woundcream1 - 0.012f;
                 alpha_cotton1 = alpha_cotton1 - 0.012f;
-                (GameObject.Find ("zoomed_starfish1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_woundcream1);
-                (GameObject.Find ("cream_wound1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_woundcream1);
-                (GameObject.Find ("zoomed_burn1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_cotton1);
-                (GameObject.Find ("burn1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_woundcream1);
+                GameObject.Find ("zoomed_starfish1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_woundcream1);
+                GameObject.Find ("cream_wound1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_woundcream1);
+                GameObject.Find ("zoomed_burn1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_cotton1);
+                GameObject.Find ("burn1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_woundcream1);
 
                 if (alpha_woundcream1 <= 0) {
                     iTween.MoveTo (GameObject.Find ("wound1"), iTween.Hash ("x", -8.23f, "easeType", iTween.EaseType.spring, "time", 0.5f));
@@ -281,8 +281,8 @@ public class Character4Script : MonoBehaviour {
         }
 
 
-        if (GameObject.Find ("cream1").transform.position.x >= (-0.6636058f)) {
-            if (GameObject.Find ("cream1").transform.position.x <= (1.3363942f)) {
+        if (GameObject.Find ("cream1").transform.position.x >= -0.6636058f) {
+            if (GameObject.Find ("cream1").transform.position.x <= 1.3363942f) {
                 if (GameObject.Find ("cream1").transform.position.y > -1.111569f) {
                     if (GameObject.Find ("cream1").transform.position.y < 0.8884308f) {
                         if (iscream1 == false) {
@@ -294,10 +294,10 @@ public class Character4Script : MonoBehaviour {
                                 alpha_cream1 = alpha_cream1 - 0.008f;
                                 alpha_woundcream1 = alpha_woundcream1 + 0.016f;
 
-                                (GameObject.Find ("cream1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_cream1);
-                                (GameObject.Find ("cream_wound1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_woundcream1);
+                                GameObject.Find ("cream1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_cream1);
+                                GameObject.Find ("cream_wound1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_woundcream1);
                                 if (alpha_cream1 <= 0.5) {
-                                    (GameObject.Find ("cream1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0);
+                                    GameObject.Find ("cream1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
                                     GameObject.Find ("sound_soap").audio.Stop ();
                                     iscream1 = true;
                                     
@@ -317,8 +317,8 @@ public class Character4Script : MonoBehaviour {
 
 
 
-        if (GameObject.Find ("cotton1").transform.position.x >= (-0.6636058f)) {
-            if (GameObject.Find ("cotton1").transform.position.x <= (1.3363942f)) {
+        if (GameObject.Find ("cotton1").transform.position.x >= -0.6636058f) {
+            if (GameObject.Find ("cotton1").transform.position.x <= 1.3363942f) {
                 if (GameObject.Find ("cotton1").transform.position.y > -1.111569f) {
                     if (GameObject.Find ("cotton1").transform.position.y < 0.8884308f) {
                         if (iscotton1 == false) {
@@ -328,9 +328,9 @@ public class Character4Script : MonoBehaviour {
                             }
                             if (alpha_cotton1 > 0) {
                                 alpha_cotton1 = alpha_cotton1 - 0.008f;
-                                (GameObject.Find ("zoomed_burn1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_cotton1);
-                                if(  (alpha_cotton1) <= 0.5){
-                                    (GameObject.Find ("cotton1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0);
+                                GameObject.Find ("zoomed_burn1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_cotton1);
+                                if(alpha_cotton1 <= 0.5){
+                                    GameObject.Find ("cotton1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
                                     GameObject.Find ("sound_soap").audio.Stop ();
                                     iscotton1 = true;
 
@@ -346,8 +346,8 @@ public class Character4Script : MonoBehaviour {
             }
         }
 
-        if (GameObject.Find ("cotton2").transform.position.x >= (-0.6636058f)) {
-            if (GameObject.Find ("cotton2").transform.position.x <= (1.3363942f)) {
+        if (GameObject.Find ("cotton2").transform.position.x >= -0.6636058f) {
+            if (GameObject.Find ("cotton2").transform.position.x <= 1.3363942f) {
                 if (GameObject.Find ("cotton2").transform.position.y > -1.111569f) {
                     if (GameObject.Find ("cotton2").transform.position.y < 0.8884308f) {
                         if (iscotton2 == false) {
@@ -357,9 +357,9 @@ public class Character4Script : MonoBehaviour {
                             }
                             if (alpha_cotton2 > 0) {
                                 alpha_cotton2 = alpha_cotton2 - 0.008f;
-                                (GameObject.Find ("zoomed_burn2").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_cotton2);
-                                if(  (alpha_cotton2) <= 0.5){
-                                    (GameObject.Find ("cotton2").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0);
+                                GameObject.Find ("zoomed_burn2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_cotton2);
+                                if(alpha_cotton2 <= 0.5){
+                                    GameObject.Find ("cotton2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
                                     GameObject.Find ("sound_soap").audio.Stop ();
                                     iscotton2 = true;
                                     Destroy (GameObject.Find ("cotton2").GetComponent<DragSpa> ());
@@ -380,17 +380,17 @@ public class Character4Script : MonoBehaviour {
         //icecube
 
 
-        if (GameObject.Find ("icecube2").transform.position.x >= (-0.591644f)) {
-            if (GameObject.Find ("icecube2").transform.position.x <= (1.408356f)) {
-                if (GameObject.Find ("icecube2").transform.position.y > (-1.270902f)) {
-                    if (GameObject.Find ("icecube2").transform.position.y < (0.7290979f)) {
+        if (GameObject.Find ("icecube2").transform.position.x >= -0.591644f) {
+            if (GameObject.Find ("icecube2").transform.position.x <= 1.408356f) {
+                if (GameObject.Find ("icecube2").transform.position.y > -1.270902f) {
+                    if (GameObject.Find ("icecube2").transform.position.y < 0.7290979f) {
                         if (isice2 == false) {
                             if (GameObject.Find ("sound_ice").audio.isPlaying == false) {
                                 GameObject.Find ("sound_ice").audio.Play ();
                             }
                             if (alpha_blotch2 > 0) {
                                 alpha_blotch2 = alpha_blotch2 - 0.008f;
-                                (GameObject.Find ("zoomed_twig2").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_blotch2);
+                                GameObject.Find ("zoomed_twig2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_blotch2);
                                 if (alpha_blotch2 <= 0.0f) {
                                     GameObject.Find ("sound_ice").audio.Stop ();
                                     playSparkles();
@@ -400,7 +400,7 @@ public class Character4Script : MonoBehaviour {
                                     iTween.MoveTo (GameObject.Find ("ice2"), iTween.Hash ("x", -6.65f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
                                     GameManager.Instance.pointer_burn1.SetActive (true);
                                     Utils.ZoomInOutModifier(GameObject.Find("star1"),0.5f, 1.1f, 1.1f, 1.1f);
-                                    (GameObject.Find ("star1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 1f);
+                                    GameObject.Find ("star1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
                                     GameObject.Find ("star1").AddComponent<tk2dButton> ();
                                     GameObject.Find ("star1").GetComponent<tk2dButton> ().viewCamera = GameObject.Find ("tk2dCamera").camera;
                                     GameObject.Find ("star1").GetComponent<tk2dButton> ().targetObject = GameObject.Find ("FinalSceneObject");
@@ -414,10 +414,10 @@ public class Character4Script : MonoBehaviour {
                 }
             }
         }
-        if (GameObject.Find ("icecube1").transform.position.x >= (-0.5721623f)) {
-            if (GameObject.Find ("icecube1").transform.position.x <= (1.4278377f)) {
-                if (GameObject.Find ("icecube1").transform.position.y > (-1.270902f)) {
-                    if (GameObject.Find ("icecube1").transform.position.y < (0.7290979f)) {
+        if (GameObject.Find ("icecube1").transform.position.x >= -0.5721623f) {
+            if (GameObject.Find ("icecube1").transform.position.x <= 1.4278377f) {
+                if (GameObject.Find ("icecube1").transform.position.y > -1.270902f) {
+                    if (GameObject.Find ("icecube1").transform.position.y < 0.7290979f) {
                         if (isice1 == false) {
                             Debug.Log("inside");
                             if (GameObject.Find ("sound_ice").audio.isPlaying == false) {
@@ -425,7 +425,7 @@ public class Character4Script : MonoBehaviour {
                             }
                             if (alpha_blotch1 > 0) {
                                 alpha_blotch1 = alpha_blotch1 - 0.008f;
-                                (GameObject.Find ("zoomed_twig1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, alpha_blotch1);
+                                GameObject.Find ("zoomed_twig1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_blotch1);
                                 if (alpha_blotch1 <= 0.0f) {
                                     GameObject.Find ("sound_ice").audio.Stop ();
                                     playSparkles();
@@ -446,10 +446,10 @@ public class Character4Script : MonoBehaviour {
                 }
             }
         }
-        if (GameObject.Find ("needle1").transform.position.x >= (0.0368026f)) {
-            if (GameObject.Find ("needle1").transform.position.x <= (1.1368026f)) {
-                if (GameObject.Find ("needle1").transform.position.y > (-0.6538796f)) {
-                    if (GameObject.Find ("needle1").transform.position.y < (-0.0538796f)) {
+        if (GameObject.Find ("needle1").transform.position.x >= 0.0368026f) {
+            if (GameObject.Find ("needle1").transform.position.x <= 1.1368026f) {
+                if (GameObject.Find ("needle1").transform.position.y > -0.6538796f) {
+                    if (GameObject.Find ("needle1").transform.position.y < -0.0538796f) {
                         if (isneedle1 == false) {
                             isneedle1 = true;
                             GameObject.Find ("zoomed_cut1").GetComponent<tk2dSpriteAnimator> ().Play ();
@@ -463,10 +463,10 @@ public class Character4Script : MonoBehaviour {
             }
         }
 
-        if (GameObject.Find ("needle2").transform.position.x >= (0.0368026f)) {
-            if (GameObject.Find ("needle2").transform.position.x <= (1.1368026f)) {
-                if (GameObject.Find ("needle2").transform.position.y > (-0.6538796f)) {
-                    if (GameObject.Find ("needle2").transform.position.y < (-0.0538796f)) {
+        if (GameObject.Find ("needle2").transform.position.x >= 0.0368026f) {
+            if (GameObject.Find ("needle2").transform.position.x <= 1.1368026f) {
+                if (GameObject.Find ("needle2").transform.position.y > -0.6538796f) {
+                    if (GameObject.Find ("needle2").transform.position.y < -0.0538796f) {
                         if (isneedle2 == false) {
                             isneedle2 = true;
                             GameObject.Find ("zoomed_cut2").GetComponent<tk2dSpriteAnimator> ().Play ();
@@ -480,10 +480,10 @@ public class Character4Script : MonoBehaviour {
         }
 
 
-        if (GameObject.Find ("tweezer").transform.position.x >= (0.1101925f)) {
-            if (GameObject.Find ("tweezer").transform.position.x <= (1.2101925f)) {
-                if (GameObject.Find ("tweezer").transform.position.y > (1.348595f)) {
-                    if (GameObject.Find ("tweezer").transform.position.y < (1.948595f)) {
+        if (GameObject.Find ("tweezer").transform.position.x >= 0.1101925f) {
+            if (GameObject.Find ("tweezer").transform.position.x <= 1.2101925f) {
+                if (GameObject.Find ("tweezer").transform.position.y > 1.348595f) {
+                    if (GameObject.Find ("tweezer").transform.position.y < 1.948595f) {
                         if (isblotch1 == false) {
                             Destroy (GameObject.Find ("tweezer").GetComponent<DragSpa> ());
                             GameObject.Find ("tweezer").GetComponent<tk2dSpriteAnimator> ().Play ();
@@ -496,10 +496,10 @@ public class Character4Script : MonoBehaviour {
             }
         }
 
-        if (GameObject.Find ("tweezer").transform.position.x >= (-0.6321495f)) {
-            if (GameObject.Find ("tweezer").transform.position.x <= (0.4678505f)) {
-                if (GameObject.Find ("tweezer").transform.position.y > (0.3371536f)) {
-                    if (GameObject.Find ("tweezer").transform.position.y < (0.9371536f)) {
+        if (GameObject.Find ("tweezer").transform.position.x >= -0.6321495f) {
+            if (GameObject.Find ("tweezer").transform.position.x <= 0.4678505f) {
+                if (GameObject.Find ("tweezer").transform.position.y > 0.3371536f) {
+                    if (GameObject.Find ("tweezer").transform.position.y < 0.9371536f) {
                         if (isblotch2 == false && isblotch1 == true) {
                             GameObject.Find ("tweezer").GetComponent<tk2dSpriteAnimator> ().Play ();
                             isblotch2 = true;
@@ -513,10 +513,10 @@ public class Character4Script : MonoBehaviour {
 
 
         //crab
-        if (GameObject.Find ("cutter").transform.position.x >= (1.121442f)) {
-            if (GameObject.Find ("cutter").transform.position.x <= (2.221442f)) {
-                if (GameObject.Find ("cutter").transform.position.y > (-0.0588974f)) {
-                    if (GameObject.Find ("cutter").transform.position.y < (0.5411026f)) {
+        if (GameObject.Find ("cutter").transform.position.x >= 1.121442f) {
+            if (GameObject.Find ("cutter").transform.position.x <= 2.221442f) {
+                if (GameObject.Find ("cutter").transform.position.y > -0.0588974f) {
+                    if (GameObject.Find ("cutter").transform.position.y < 0.5411026f) {
                         if (iscut1 == false) {
                             Destroy (GameObject.Find ("cutter").GetComponent<DragSpa> ());
                             GameObject.Find ("cutter").GetComponent<tk2dSpriteAnimator> ().Play ();
@@ -529,10 +529,10 @@ public class Character4Script : MonoBehaviour {
             }
         }
 
-        if (GameObject.Find ("cutter").transform.position.x >= (0.0666508f)) {
-            if (GameObject.Find ("cutter").transform.position.x <= (1.1666508f)) {
-                if (GameObject.Find ("cutter").transform.position.y > (-2.335908f)) {
-                    if (GameObject.Find ("cutter").transform.position.y < (-1.735908f)) {
+        if (GameObject.Find ("cutter").transform.position.x >= 0.0666508f) {
+            if (GameObject.Find ("cutter").transform.position.x <= 1.1666508f) {
+                if (GameObject.Find ("cutter").transform.position.y > -2.335908f) {
+                    if (GameObject.Find ("cutter").transform.position.y < -1.735908f) {
                         if (iscut2 == false && iscut1 == true) {
                             Destroy (GameObject.Find ("cutter").GetComponent<DragSpa> ());
                             GameObject.Find ("cutter").GetComponent<tk2dSpriteAnimator> ().Play ();
@@ -546,10 +546,10 @@ public class Character4Script : MonoBehaviour {
         }
 
         //rope
-        if (GameObject.Find ("scissor").transform.position.x >= (0.746723f)) {
-            if (GameObject.Find ("scissor").transform.position.x <= (1.846723f)) {
-                if (GameObject.Find ("scissor").transform.position.y > (1.230213f)) {
-                    if (GameObject.Find ("scissor").transform.position.y < (1.830213f)) {
+        if (GameObject.Find ("scissor").transform.position.x >= 0.746723f) {
+            if (GameObject.Find ("scissor").transform.position.x <= 1.846723f) {
+                if (GameObject.Find ("scissor").transform.position.y > 1.230213f) {
+                    if (GameObject.Find ("scissor").transform.position.y < 1.830213f) {
                         if (isrope1 == false) {
                             GameObject.Find ("scissor").GetComponent<tk2dSpriteAnimator> ().Play ();
                             isrope1 = true;
@@ -562,10 +562,10 @@ public class Character4Script : MonoBehaviour {
             }
         }
 
-        if (GameObject.Find ("scissor").transform.position.x >= (0.4484105f)) {
-            if (GameObject.Find ("scissor").transform.position.x <= (1.5484105f)) {
-                if (GameObject.Find ("scissor").transform.position.y > (0.241072f)) {
-                    if (GameObject.Find ("scissor").transform.position.y < (0.841072f)) {
+        if (GameObject.Find ("scissor").transform.position.x >= 0.4484105f) {
+            if (GameObject.Find ("scissor").transform.position.x <= 1.5484105f) {
+                if (GameObject.Find ("scissor").transform.position.y > 0.241072f) {
+                    if (GameObject.Find ("scissor").transform.position.y < 0.841072f) {
                         if (isrope2 == false) {
                             GameObject.Find ("scissor").GetComponent<tk2dSpriteAnimator> ().Play ();
                             isrope2 = true;
@@ -577,10 +577,10 @@ public class Character4Script : MonoBehaviour {
                 }
             }
         }
-        if (GameObject.Find ("scissor").transform.position.x >= (-0.39942432f)) {
-            if (GameObject.Find ("scissor").transform.position.x <= (0.70057568f)) {
-                if (GameObject.Find ("scissor").transform.position.y > (0.1782693f)) {
-                    if (GameObject.Find ("scissor").transform.position.y < (0.7782693f)) {
+        if (GameObject.Find ("scissor").transform.position.x >= -0.39942432f) {
+            if (GameObject.Find ("scissor").transform.position.x <= 0.70057568f) {
+                if (GameObject.Find ("scissor").transform.position.y > 0.1782693f) {
+                    if (GameObject.Find ("scissor").transform.position.y < 0.7782693f) {
                         if (isrope3 == false) {
                             GameObject.Find ("scissor").GetComponent<tk2dSpriteAnimator> ().Play ();
                             isrope3 = true;
@@ -593,10 +593,10 @@ public class Character4Script : MonoBehaviour {
             }
         }
 
-        if (GameObject.Find ("scissor").transform.position.x >= (0.6996207f)) {
-            if (GameObject.Find ("scissor").transform.position.x <= (1.7996207f)) {
-                if (GameObject.Find ("scissor").transform.position.y > (-1.0934828f)) {
-                    if (GameObject.Find ("scissor").transform.position.y < (-0.4934828f)) {
+        if (GameObject.Find ("scissor").transform.position.x >= 0.6996207f) {
+            if (GameObject.Find ("scissor").transform.position.x <= 1.7996207f) {
+                if (GameObject.Find ("scissor").transform.position.y > -1.0934828f) {
+                    if (GameObject.Find ("scissor").transform.position.y < -0.4934828f) {
                         if (isrope4 == false) {
                             GameObject.Find ("scissor").GetComponent<tk2dSpriteAnimator> ().Play ();
                             isrope4 = true;
@@ -608,10 +608,10 @@ public class Character4Script : MonoBehaviour {
                 }
             }
         }
-        if (GameObject.Find ("scissor").transform.position.x >= (0.915374f)) {
-            if (GameObject.Find ("scissor").transform.position.x <= (2.015374f)) {
-                if (GameObject.Find ("scissor").transform.position.y > (-1.99918f)) {
-                    if (GameObject.Find ("scissor").transform.position.y < (-1.39918f)) {
+        if (GameObject.Find ("scissor").transform.position.x >= 0.915374f) {
+            if (GameObject.Find ("scissor").transform.position.x <= 2.015374f) {
+                if (GameObject.Find ("scissor").transform.position.y > -1.99918f) {
+                    if (GameObject.Find ("scissor").transform.position.y < -1.39918f) {
                         if (isrope5 == false) {
                             GameObject.Find ("scissor").GetComponent<tk2dSpriteAnimator> ().Play ();
                             isrope5 = true;
@@ -623,10 +623,10 @@ public class Character4Script : MonoBehaviour {
                 }
             }
         }
-        if (GameObject.Find ("scissor").transform.position.x >= (1.264844f)) {
-            if (GameObject.Find ("scissor").transform.position.x <= (2.364844f)) {
-                if (GameObject.Find ("scissor").transform.position.y > (-3.197369f)) {
-                    if (GameObject.Find ("scissor").transform.position.y < (-2.597369f)) {
+        if (GameObject.Find ("scissor").transform.position.x >= 1.264844f) {
+            if (GameObject.Find ("scissor").transform.position.x <= 2.364844f) {
+                if (GameObject.Find ("scissor").transform.position.y > -3.197369f) {
+                    if (GameObject.Find ("scissor").transform.position.y < -2.597369f) {
                         if (isrope6 == false) {
                             GameObject.Find ("scissor").GetComponent<tk2dSpriteAnimator> ().Play ();
                             isrope6 = true;
@@ -682,7 +682,7 @@ public class Character4Script : MonoBehaviour {
             Destroy(GameObject.Find("scissor").GetComponent<DragSpa>());
             iTween.MoveTo (GameObject.Find ("scissor"), iTween.Hash ("y", -8f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
             Utils.ZoomInOutModifier(GameObject.Find("btn_cutter"),0.5f, 1.1f, 1.1f, 1.1f);
-            (GameObject.Find ("btn_cutter").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 1.0f);
+            GameObject.Find ("btn_cutter").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1.0f);
             GameObject.Find("btn_cutter").AddComponent<tk2dButton>();
             GameObject.Find("btn_cutter").GetComponent<tk2dButton>().viewCamera = GameObject.Find("tk2dCamera").camera;
             GameObject.Find("btn_cutter").GetComponent<tk2dButton>().targetObject = GameObject.Find("FinalSceneObject");
@@ -703,7 +703,7 @@ public class Character4Script : MonoBehaviour {
 
         Destroy(GameObject.Find("btn_scissor").GetComponent<iTween>());
         Destroy(GameObject.Find("btn_scissor").GetComponent<tk2dButton>());
-        (GameObject.Find("btn_scissor").transform.GetComponent<tk2dSprite>()).color = new Color(1f, 1f, 1f, 0.7f);
+        GameObject.Find("btn_scissor").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0.7f);
     }
     
 
@@ -747,9 +747,9 @@ public class Character4Script : MonoBehaviour {
     }
     IEnumerator White(){
         GameObject.Find("camera").audio.Play();
-        (GameObject.Find ("white").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 1f);
+        GameObject.Find ("white").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
         yield return new WaitForSeconds(0.5f);
-        (GameObject.Find ("white").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
+        GameObject.Find ("white").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
         FSCMainScript.Instance.CaptureButtonUp();
     }
 
@@ -799,7 +799,7 @@ public class Character4Script : MonoBehaviour {
         
         Destroy(GameObject.Find("btn_cutter").GetComponent<iTween>());
         Destroy(GameObject.Find("btn_cutter").GetComponent<tk2dButton>());
-        (GameObject.Find("btn_cutter").transform.GetComponent<tk2dSprite>()).color = new Color(1f, 1f, 1f, 0.7f);
+        GameObject.Find("btn_cutter").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0.7f);
     }
     void oncrab1(){
         GameManager.Instance.pointer_cut1.SetActive(false);
@@ -814,7 +814,7 @@ public class Character4Script : MonoBehaviour {
     void OnAnimationCut1Complete(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
     {
         playSparkles();
-        (GameObject.Find ("crab_cut1").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
+        GameObject.Find ("crab_cut1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
         iTween.MoveTo(GameObject.Find("cut1"),iTween.Hash("x",-8.23f,"easeType",iTween.EaseType.spring,"time",0.5f));
         GameObject.Find("cutter").AddComponent<DragSpa>();
 
@@ -828,9 +828,9 @@ public class Character4Script : MonoBehaviour {
     void OnAnimationCut2Complete(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
     {
         playSparkles();
-        (GameObject.Find ("crab_cut2").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
+        GameObject.Find ("crab_cut2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
         iTween.MoveTo(GameObject.Find("cut2"),iTween.Hash("x",-8.23f,"easeType",iTween.EaseType.spring,"time",0.5f));
-        (GameObject.Find ("btn_tweezer").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 1.0f);
+        GameObject.Find ("btn_tweezer").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1.0f);
         Utils.ZoomInOutModifier(GameObject.Find("btn_tweezer"),0.5f, 1.1f, 1.1f, 1.1f);
 
         GameObject.Find("btn_tweezer").AddComponent<tk2dButton>();
@@ -846,7 +846,7 @@ public class Character4Script : MonoBehaviour {
 
         Destroy(GameObject.Find("btn_tweezer").GetComponent<iTween>());
         Destroy(GameObject.Find("btn_tweezer").GetComponent<tk2dButton>());
-        (GameObject.Find("btn_tweezer").transform.GetComponent<tk2dSprite>()).color = new Color(1f, 1f, 1f, 0.7f);
+        GameObject.Find("btn_tweezer").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0.7f);
     }
     void ontwig1(){
         GameManager.Instance.pointer_blotch1.SetActive(false);
@@ -883,18 +883,18 @@ public class Character4Script : MonoBehaviour {
         
         Destroy(GameObject.Find("btn_meter").GetComponent<iTween>());
         Destroy(GameObject.Find("btn_meter").GetComponent<tk2dButton>());
-        (GameObject.Find("btn_meter").transform.GetComponent<tk2dSprite>()).color = new Color(1f, 1f, 1f, 0.7f);
+        GameObject.Find("btn_meter").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0.7f);
 
-        (GameObject.Find ("thermometer_mouth").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 1f);
+        GameObject.Find ("thermometer_mouth").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
         iTween.MoveTo(GameObject.Find("thermometer_back"),iTween.Hash("x",1.88f,"easeType",iTween.EaseType.spring,"time",0.5f));
 
         iTween.MoveTo(GameObject.Find("DepthMask"),iTween.Hash("y",3.113861f,"time",8f,"easeType",iTween.EaseType.linear,"oncomplete","Endtharameter","oncompletetarget",this.gameObject));
         isthermo = true;
     }
     void Endtharameter(){
-        (GameObject.Find ("thermometer_mouth").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
+        GameObject.Find ("thermometer_mouth").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
         isthermo = false;
-        (GameObject.Find ("btn_bottle").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 1.0f);
+        GameObject.Find ("btn_bottle").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1.0f);
         GameObject.Find("btn_bottle").AddComponent<tk2dButton>();
         GameObject.Find("btn_bottle").GetComponent<tk2dButton>().viewCamera = GameObject.Find("tk2dCamera").camera;
         GameObject.Find("btn_bottle").GetComponent<tk2dButton>().targetObject = GameObject.Find("FinalSceneObject");
@@ -906,7 +906,7 @@ public class Character4Script : MonoBehaviour {
     void bottle(){
         Destroy(GameObject.Find("btn_bottle").GetComponent<iTween>());
         Destroy(GameObject.Find("btn_bottle").GetComponent<tk2dButton>());
-        (GameObject.Find("btn_bottle").transform.GetComponent<tk2dSprite>()).color = new Color(1f, 1f, 1f, 0.7f);
+        GameObject.Find("btn_bottle").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0.7f);
         iTween.MoveTo(GameObject.Find("ice_pack"),iTween.Hash("x",0.61f,"easeType",iTween.EaseType.spring,"time",0.5f));
         Utils.ZoomInOutModifier(GameObject.Find("ice_pack"),0.5f, 1.1f, 1.1f, 1.1f);
         isbottle = true;
@@ -916,10 +916,10 @@ public class Character4Script : MonoBehaviour {
 
 
     void Endbottle(){
-        (GameObject.Find ("thermometer_mouth").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 0f);
+        GameObject.Find ("thermometer_mouth").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
         iTween.MoveTo(GameObject.Find("ice_pack"),iTween.Hash("x",3.3f,"easeType",iTween.EaseType.spring,"time",0.5f));
         isthermo = false;
-        (GameObject.Find ("btn_towel").transform.GetComponent<tk2dSprite> ()).color = new Color (1f, 1f, 1f, 1.0f);
+        GameObject.Find ("btn_towel").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1.0f);
         GameObject.Find("btn_towel").AddComponent<tk2dButton>();
         GameObject.Find("btn_towel").GetComponent<tk2dButton>().viewCamera = GameObject.Find("tk2dCamera").camera;
         GameObject.Find("btn_towel").GetComponent<tk2dButton>().targetObject = GameObject.Find("FinalSceneObject");
@@ -932,7 +932,7 @@ public class Character4Script : MonoBehaviour {
     void towel(){
         Destroy(GameObject.Find("btn_towel").GetComponent<iTween>());
         Destroy(GameObject.Find("btn_towel").GetComponent<tk2dButton>());
-        (GameObject.Find("btn_towel").transform.GetComponent<tk2dSprite>()).color = new Color(1f, 1f, 1f, 0.7f);
+        GameObject.Find("btn_towel").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0.7f);
 
         iTween.MoveTo(GameObject.Find("towel"),iTween.Hash("x",-0.8074083f,"easeType",iTween.EaseType.spring,"time",0.5f));
     }
