@@ -113,7 +113,7 @@ public class Character4Script : MonoBehaviour {
         GameManager.Instance.pointer_cut1.SetActive(false);
         
         Utils.ZoomInOutModifier(GameObject.Find("btn_scissor"),0.5f, 1.1f, 1.1f, 1.1f);
-        ParticleSystem sparkles_water = GameObject.Find("water_particles").GetComponent<ParticleSystem>();
+        GameObject.Find("water_particles").GetComponent<ParticleSystem>();
         GameObject.Find("water_particles").renderer.sortingOrder = 6; 
         GameObject.Find("water_particles").GetComponent<ParticleSystem>().Play();
 
@@ -709,7 +709,7 @@ public class Character4Script : MonoBehaviour {
 
     void playSparkles(){
         GameObject.Find("sound_sparkles").audio.Play();
-        ParticleSystem sparkles_magnafier = GameObject.Find("sparkles_magnafier").GetComponent<ParticleSystem>();
+        GameObject.Find("sparkles_magnafier").GetComponent<ParticleSystem>();
         GameObject.Find("sparkles_magnafier").renderer.sortingOrder = 100;
         GameObject.Find("sparkles_magnafier").GetComponent<ParticleSystem>().Play();
     }
@@ -772,7 +772,7 @@ public class Character4Script : MonoBehaviour {
 
     void playfinalSparkles(){
         GameObject.Find ("sound_sparkles").audio.Play ();
-        ParticleSystem sparkles_magnafier = GameObject.Find ("sp1").GetComponent<ParticleSystem> ();
+        GameObject.Find ("sp1").GetComponent<ParticleSystem> ();
         GameObject.Find ("sp1").renderer.sortingOrder = 100;
         GameObject.Find ("sp1").GetComponent<ParticleSystem> ().Play ();
         GameObject.Find ("sp2").GetComponent<ParticleSystem> ();

@@ -36,8 +36,8 @@ public class DragTool : MonoBehaviour
   
 	void OnMouseDrag()
 	{
-		Vector3 temp = new Vector3(Input.mousePosition.x, Input.mousePosition.y,screenPoint.z);
-		Vector3 curPosition = Camera.main.ScreenToWorldPoint(temp) + offset;
+		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y,screenPoint.z);
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 		GameManager.Instance.position = curPosition;
 		transform.position = curPosition;
 

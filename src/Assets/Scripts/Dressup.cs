@@ -73,17 +73,17 @@ public class Dressup : MonoBehaviour {
 
 	
 	private void Start () {
-        var sparkles = GameObject.Find("sparkles_btn").GetComponent<ParticleSystem>();
+        GameObject.Find("sparkles_btn").GetComponent<ParticleSystem>();
         GameObject.Find("sparkles_btn").renderer.sortingOrder = 14;
-        var sp1 = GameObject.Find("sparkles_btn1").GetComponent<ParticleSystem>();
+        GameObject.Find("sparkles_btn1").GetComponent<ParticleSystem>();
         GameObject.Find("sparkles_btn1").renderer.sortingOrder = 14;
-        var sp2 = GameObject.Find("sparkles_btn2").GetComponent<ParticleSystem>();
+        GameObject.Find("sparkles_btn2").GetComponent<ParticleSystem>();
         GameObject.Find("sparkles_btn2").renderer.sortingOrder = 14;
-        var sp3 = GameObject.Find("sparkles_btn3").GetComponent<ParticleSystem>();
+        GameObject.Find("sparkles_btn3").GetComponent<ParticleSystem>();
         GameObject.Find("sparkles_btn3").renderer.sortingOrder = 14;
-        var sp4 = GameObject.Find("sparkles_btn4").GetComponent<ParticleSystem>();
+        GameObject.Find("sparkles_btn4").GetComponent<ParticleSystem>();
         GameObject.Find("sparkles_btn4").renderer.sortingOrder = 14;
-        var sp5 = GameObject.Find("sparkles_btn5").GetComponent<ParticleSystem>();
+        GameObject.Find("sparkles_btn5").GetComponent<ParticleSystem>();
         GameObject.Find("sparkles_btn5").renderer.sortingOrder = 14;
         GameManager.Instance.btns = GameObject.Find("btns");
         GameObject.Find("white").transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -857,8 +857,7 @@ public class Dressup : MonoBehaviour {
 	{
 		GameObject.Find("sound_great").audio.Play();
 		var blue = GameObject.Find("flower1").GetComponent<ParticleSystem>();
-		var rendererss = GameObject.Find("flower1").renderer;
-		rendererss.sortingOrder = 50;
+		GameObject.Find("flower1").renderer.sortingOrder = 50;
 		blue.Play();
 	}
 
@@ -1066,12 +1065,10 @@ public class Dressup : MonoBehaviour {
 	{
 		GameObject.Find("sound_sparkles").audio.Play();
 		var sparkles = GameObject.Find("sparkles_nails1").GetComponent<ParticleSystem>();
-		var rendererss = GameObject.Find("sparkles_nails1").renderer;
-		rendererss.sortingOrder = 4;
+		GameObject.Find("sparkles_nails1").renderer.sortingOrder = 4;
 		sparkles.Play();
 		var sparkles1 = GameObject.Find("sparkles_nails2").GetComponent<ParticleSystem>();
-		var rendererss1 = GameObject.Find("sparkles_nails2").renderer;
-		rendererss1.sortingOrder = 4;
+		GameObject.Find("sparkles_nails2").renderer.sortingOrder = 4;
 		sparkles1.Play();
 	}
 	
@@ -1079,8 +1076,7 @@ public class Dressup : MonoBehaviour {
 	{
 		GameObject.Find("sound_sparkles").audio.Play();
 		var sparkles = GameObject.Find("sparkles_ring").GetComponent<ParticleSystem>();
-		var rendererss = GameObject.Find("sparkles_ring").renderer;
-		rendererss.sortingOrder = 9;
+		GameObject.Find("sparkles_ring").renderer.sortingOrder = 9;
 		sparkles.Play();
 	}
 
@@ -1088,8 +1084,7 @@ public class Dressup : MonoBehaviour {
 	{
 		GameObject.Find("sound_sparkles").audio.Play();
 		var sparkles = GameObject.Find("sparkles_foot").GetComponent<ParticleSystem>();
-		var rendererss = GameObject.Find("sparkles_foot").renderer;
-		rendererss.sortingOrder = 4;
+		GameObject.Find("sparkles_foot").renderer.sortingOrder = 4;
 		sparkles.Play();
 	}
 
@@ -1097,16 +1092,13 @@ public class Dressup : MonoBehaviour {
 	{
 		GameObject.Find("sound_nicejob").audio.Play();
 		var sparkles = GameObject.Find("sparks1").GetComponent<ParticleSystem>();
-		var rendererss = GameObject.Find("sparks1").renderer;
-		rendererss.sortingOrder = 100;
+		GameObject.Find("sparks1").renderer.sortingOrder = 100;
 		sparkles.Play();
 		var sparkles1 = GameObject.Find("sparks2").GetComponent<ParticleSystem>();
-		var rendererss1 = GameObject.Find("sparks2").renderer;
-		rendererss1.sortingOrder = 100;
+		GameObject.Find("sparks2").renderer.sortingOrder = 100;
 		sparkles1.Play();
 		var sparkles2 = GameObject.Find("sparks3").GetComponent<ParticleSystem>();
-		var rendererss2 = GameObject.Find("sparks3").renderer;
-		rendererss2.sortingOrder = 100;
+		GameObject.Find("sparks3").renderer.sortingOrder = 100;
 		sparkles2.Play();
 	}
 

@@ -26,7 +26,6 @@ public class SplashScene : MonoBehaviour
 //add counter for rating and facebook popup
 		
 		int ratedialog = PlayerPrefs.GetInt(AppConstants.RATING_DIALOG,0);
-		int fb =  PlayerPrefs.GetInt(AppConstants.FB_DIALOG,0);
 
 		ratedialog ++;
 

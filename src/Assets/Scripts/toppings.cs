@@ -61,15 +61,15 @@ public class toppings : MonoBehaviour {
 	
 	private void btnscope() {
 		GameObject scope = GameObject.Find("scope");
-		tk2dSprite sp = scope.transform.GetComponent<tk2dSprite>();
-		sp.color = new Color(1f,1f,1f,1f);
+		tk2dSprite scopeSprite = scope.transform.GetComponent<tk2dSprite>();
+		scopeSprite.color = new Color(1f,1f,1f,1f);
 			
 				Destroy(GameObject.Find("btn_scope").transform.GetComponent<tk2dButton>());
 				Destroy(GameObject.Find("btn_scope").transform.GetComponent<iTween>());
 		  
-				GameObject scop = GameObject.Find("btn_scope");
-				tk2dSprite spp = scop.transform.GetComponent<tk2dSprite>();
-				spp.color = new Color(1f,1f,1f,0.7f);
+				GameObject btnScope = GameObject.Find("btn_scope");
+				tk2dSprite btnScopeSprite = btnScope.transform.GetComponent<tk2dSprite>();
+				btnScopeSprite.color = new Color(1f,1f,1f,0.7f);
 	}
 	
 	private void DisableButtons() {

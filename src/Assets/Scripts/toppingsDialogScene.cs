@@ -199,7 +199,7 @@ public class toppingsDialogScene : MonoBehaviour {
 	private void play()
 	{
 		GameObject.Find ("sound_sparkles").audio.Play ();
-		ParticleSystem SparkelParticalSystem =  GameObject.Find("face").GetComponent<ParticleSystem>();
+		GameObject.Find("face").GetComponent<ParticleSystem>();
 		GameObject.Find("face").renderer.sortingOrder = 6;
 		GameObject.Find("face").GetComponent<ParticleSystem>().Play();
 	}
