@@ -13,7 +13,7 @@ public class CharacterSelectScript : MonoBehaviour {
 		if(Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape)) {
 
 			// destroy game object sound bgm dan load ..
-			Destroy(GameObject.Find("in_game_sound") as GameObject);
+			Destroy(GameObject.Find("in_game_sound"));
 			GameObject.Find("BtnPress").audio.Play();
 			Application.LoadLevel(1);
 		}
@@ -62,7 +62,7 @@ public class CharacterSelectScript : MonoBehaviour {
 	private void back()
 	{
 		GameObject.Find("BtnPress").audio.Play();
-		Destroy(GameObject.Find("in_game_sound") as GameObject);
+		Destroy(GameObject.Find("in_game_sound"));
 		Application.LoadLevel(1);
 	}
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using ChartboostSDK;
 
 [RequireComponent(typeof(BoxCollider))]
 public class DragSpa : MonoBehaviour

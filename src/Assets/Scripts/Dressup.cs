@@ -200,7 +200,7 @@ public class Dressup : MonoBehaviour {
 			
 		}
 
-		transform.gameObject.transform.Translate (new Vector3(0, 0, 0));
+		transform.Translate (new Vector3(0, 0, 0));
 	}
 		
 
@@ -272,7 +272,7 @@ public class Dressup : MonoBehaviour {
 
         }
 
-        transform.gameObject.transform.Translate(new Vector3(0, 0, 0));
+        transform.Translate(new Vector3(0, 0, 0));
     }
 	
 	void makeDialogsandal()
@@ -346,7 +346,7 @@ public class Dressup : MonoBehaviour {
 			
 		}
 		
-		transform.gameObject.transform.Translate (new Vector3(0, 0, 0));
+		transform.Translate (new Vector3(0, 0, 0));
 	}
 
 	void makeDialogAnklet()
@@ -422,7 +422,7 @@ public class Dressup : MonoBehaviour {
 			
 		}
 
-		transform.gameObject.transform.Translate (new Vector3(0, 0, 0));
+		transform.Translate (new Vector3(0, 0, 0));
 	}
 	
 	void makeDialogNailcolor()
@@ -510,7 +510,7 @@ public class Dressup : MonoBehaviour {
 			
 		}
 		
-		transform.gameObject.transform.Translate (new Vector3(0, 0, 0));
+		transform.Translate (new Vector3(0, 0, 0));
 	}
 	
 	void makeDialogNailArt()
@@ -584,7 +584,7 @@ public class Dressup : MonoBehaviour {
 			
 		}
 
-		transform.gameObject.transform.Translate (new Vector3(0, 0, 0));
+		transform.Translate (new Vector3(0, 0, 0));
 	}
 
 	public void addSelectedItem (int pItemNumber) {

@@ -37,7 +37,7 @@ public class SplashScene : MonoBehaviour
 			PlayerPrefs.SetInt(AppConstants.PLAY_COUNT,3);
 		}
 		
-		iTween.MoveTo(GameObject.Find("boat"), iTween.Hash("x",-0.2049825,"y",-1.921295, "speed",1f,"easeType",iTween.EaseType.linear, "oncomplete","OnComplete1", "oncompletetarget", gameObject.transform.gameObject));
+		iTween.MoveTo(GameObject.Find("boat"), iTween.Hash("x",-0.2049825,"y",-1.921295, "speed",1f,"easeType",iTween.EaseType.linear, "oncomplete","OnComplete1", "oncompletetarget", gameObject));
 		
 		//Heizap
 		HeyzapAds.start("YOUR_HEYZAP_PUBLISHER_ID",HeyzapAds.FLAG_NO_OPTIONS);
@@ -47,21 +47,21 @@ public class SplashScene : MonoBehaviour
 	{
 		GameObject.Find("star1").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 		iTween.RotateTo(GameObject.Find("boat"), iTween.Hash("z",225.499f));
-		iTween.MoveTo(GameObject.Find("boat"), iTween.Hash("x",0.4442442,"y",-0.5579188, "speed",1f,"easeType",iTween.EaseType.linear, "oncomplete","OnComplete2", "oncompletetarget", gameObject.transform.gameObject));
+		iTween.MoveTo(GameObject.Find("boat"), iTween.Hash("x",0.4442442,"y",-0.5579188, "speed",1f,"easeType",iTween.EaseType.linear, "oncomplete","OnComplete2", "oncompletetarget", gameObject));
 	}
 
 	void OnComplete2()
 	{
 		GameObject.Find("star2").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 		iTween.RotateTo(GameObject.Find("boat"), iTween.Hash("z",-55.6431f));
-		iTween.MoveTo(GameObject.Find("boat"), iTween.Hash("x",-0.5578687f,"y",1.12062, "speed",1f,"easeType",iTween.EaseType.linear, "oncomplete","OnComplete3", "oncompletetarget", gameObject.transform.gameObject));
+		iTween.MoveTo(GameObject.Find("boat"), iTween.Hash("x",-0.5578687f,"y",1.12062, "speed",1f,"easeType",iTween.EaseType.linear, "oncomplete","OnComplete3", "oncompletetarget", gameObject));
 	}
 	
 	void OnComplete3()
 	{
 		GameObject.Find("star3").transform.GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 		iTween.RotateTo(GameObject.Find("boat"), iTween.Hash("z",-120.6334));
-		iTween.MoveTo(GameObject.Find("boat"), iTween.Hash("x",0.5444556f,"y",2.44842, "speed",1f,"easeType",iTween.EaseType.linear, "oncomplete","OnComplete4", "oncompletetarget", gameObject.transform.gameObject));
+		iTween.MoveTo(GameObject.Find("boat"), iTween.Hash("x",0.5444556f,"y",2.44842, "speed",1f,"easeType",iTween.EaseType.linear, "oncomplete","OnComplete4", "oncompletetarget", gameObject));
 	}
 	
 	IEnumerator OnComplete4()

@@ -28,13 +28,13 @@ public class Utils
 	}
 	public static float percX (float valX)
 	{
-		float val = (float)valX / 480f * 100f;
-		return val / 100f * (float)Screen.width;
+		float val = valX / 480f * 100f;
+		return val / 100f * Screen.width;
 	}
 	public static float percY (float valY)
 	{
-		float val = (float)valY / 800f * 100f;		
-		return val / 100f * (float)Screen.height;
+		float val = valY / 800f * 100f;		
+		return val / 100f * Screen.height;
 	}
 
 	public static void ZoomInOutModifier ( GameObject pGameObject , float pTime , float pScaleValueX  , float pScaleValueY , float pScaleValueZ )
