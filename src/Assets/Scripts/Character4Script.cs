@@ -130,7 +130,7 @@ public class Character4Script : MonoBehaviour {
 	void Update () {
         if (Application.platform == RuntimePlatform.Android) {
             if (Input.GetKeyDown(KeyCode.Escape)) {
-                Application.LoadLevel (7);
+                Application.LoadLevel((int)Scenes.Ecommerce);
             }
         }
         
@@ -938,6 +938,6 @@ public class Character4Script : MonoBehaviour {
     }
     void play_cross(){
         GameObject.Find("btnpress").audio.Play();
-        Application.LoadLevel(2);
+        Application.LoadLevel((int)Scenes.CharacterSelection);
     }
 }

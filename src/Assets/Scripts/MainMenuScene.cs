@@ -106,7 +106,7 @@ public class MainMenuScene : MonoBehaviour {
     private void OnPlay()
     {
         Btnclick.audio.Play();
-        Application.LoadLevel(2);
+        Application.LoadLevel((int)Scenes.CharacterSelection);
 
 		AdsHandler.Instance.LogEventGoogleAnalytic ("MoreFun");
     }

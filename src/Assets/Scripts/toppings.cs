@@ -33,7 +33,7 @@ public class toppings : MonoBehaviour {
 		
 		if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape)) {
 			GameObject.Find("BtnPress").audio.Play ();
-			Application.LoadLevel(2);
+			Application.LoadLevel((int)Scenes.CharacterSelection);
 		}
 	}
 	

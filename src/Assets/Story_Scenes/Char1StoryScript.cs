@@ -22,7 +22,7 @@ public class Char1StoryScript : MonoBehaviour {
         if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
         {
             GameObject.Find("BtnPress").audio.Play();
-            Application.LoadLevel(2);
+            Application.LoadLevel((int)Scenes.CharacterSelection);
         }
 	}
     public float angle = 1f;
@@ -55,12 +55,12 @@ public class Char1StoryScript : MonoBehaviour {
     void cross()
     {
 		GameObject.Find("BtnPress").audio.Play();
-        Application.LoadLevel(7);
+        Application.LoadLevel((int)Scenes.Ecommerce);
     }
 	
     void back()
     {
 		GameObject.Find("BtnPress").audio.Play();
-        Application.LoadLevel(2);
+        Application.LoadLevel((int)Scenes.CharacterSelection);
     }
 }

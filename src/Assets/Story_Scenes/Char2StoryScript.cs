@@ -24,7 +24,7 @@ public class Char2StoryScript : MonoBehaviour {
         if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
         {
             GameObject.Find("BtnPress").audio.Play();
-            Application.LoadLevel(2);
+            Application.LoadLevel((int)Scenes.CharacterSelection);
         }
 	}
 	
@@ -50,12 +50,12 @@ public class Char2StoryScript : MonoBehaviour {
     void cross()
     {
 		GameObject.Find("BtnPress").audio.Play();
-        Application.LoadLevel(7);
+        Application.LoadLevel((int)Scenes.Ecommerce);
     }
 
     void back()
     {
 		GameObject.Find("BtnPress").audio.Play();
-        Application.LoadLevel(2);
+        Application.LoadLevel((int)Scenes.CharacterSelection);
     }
 }

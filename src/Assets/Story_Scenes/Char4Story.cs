@@ -21,19 +21,19 @@ public class Char4Story : MonoBehaviour {
         if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
         {
             GameObject.Find("BtnPress").audio.Play();
-            Application.LoadLevel(2);
+            Application.LoadLevel((int)Scenes.CharacterSelection);
         }
 	}
 	
     void cross()
     {
 		GameObject.Find("BtnPress").audio.Play();
-        Application.LoadLevel(7);
+        Application.LoadLevel((int)Scenes.Ecommerce);
     }
 	
     void back()
     {
 		GameObject.Find("BtnPress").audio.Play();
-        Application.LoadLevel(2);
+        Application.LoadLevel((int)Scenes.CharacterSelection);
     }
 }

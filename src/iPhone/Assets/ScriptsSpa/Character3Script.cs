@@ -195,7 +195,7 @@ public class Character3Script : MonoBehaviour {
 		{
     			if (Input.GetKeyDown(KeyCode.Escape)) 
     			{
-        				Application.LoadLevel(7);
+        				Application.LoadLevel((int)Scenes.Ecommerce);
     			}
     	}
     	
@@ -1105,7 +1105,7 @@ public class Character3Script : MonoBehaviour {
 	
 	void fb_cross(){
 		GameObject.Find("btnpress").audio.Play();
-		Application.LoadLevel(2);
+		Application.LoadLevel((int)Scenes.CharacterSelection);
 	}
 	
 	

@@ -128,7 +128,7 @@ public class Character2Script : MonoBehaviour {
 	{
 
 		if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
-			Application.LoadLevel(7);
+			Application.LoadLevel((int)Scenes.Ecommerce);
 		
 		if(GameObject.Find("icecube2").transform.position.x >= -0.591644f)
 		{
