@@ -241,7 +241,4 @@ public class AppConstants : MonoBehaviour
 	public const string GIRLSHOES_14_LOCKED = "GIRLSHOES_14_LOCKED";
 	public const string GIRLSHOES_15_LOCKED = "GIRLSHOES_15_LOCKED";
 	
-	
-	
-
 }

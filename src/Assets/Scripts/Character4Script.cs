@@ -74,9 +74,6 @@ public class Character4Script : MonoBehaviour {
             iTween.MoveTo(GameObject.Find("DepthMask") ,iTween.Hash("x",1.984517f,"easeType",iTween.EaseType.easeOutBounce,"time",1f));
         }
 
-
-
-
         iscotton1 = false;
         iscotton2 = false;
         isice1 = false;
@@ -250,9 +247,6 @@ public class Character4Script : MonoBehaviour {
             }
         }
 
-
-
-
         if (iscream1 == true) {
             Destroy (GameObject.Find ("cream1").GetComponent<DragSpa> ());
             iTween.MoveTo (GameObject.Find ("cream1"), iTween.Hash ("x", -4.487794f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
@@ -308,14 +302,6 @@ public class Character4Script : MonoBehaviour {
                 }
             }
         }
-
-
-
-
-
-
-
-
 
         if (GameObject.Find ("cotton1").transform.position.x >= -0.6636058f) {
             if (GameObject.Find ("cotton1").transform.position.x <= 1.3363942f) {

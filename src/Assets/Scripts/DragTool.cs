@@ -17,9 +17,6 @@ public class DragTool : MonoBehaviour
 	public event System.Action ActionUpEvent;
 	bool oprationdone = true;
 
-	
-
-	
 	private void OnMouseDown()
 	{
 		

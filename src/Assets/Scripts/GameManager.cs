@@ -156,13 +156,6 @@ public class GameManager
 	
 	public bool b_IsDialogClicked = false;
 	
-
-
-   
-
-
-
-
 	private GameManager()  
 	{
 		

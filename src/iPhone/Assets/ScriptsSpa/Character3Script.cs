@@ -47,12 +47,6 @@ public class Character3Script : MonoBehaviour {
 	{
 		GameObject.Find("laughing").audio.Play();
 		
-		
-		
-		
-		
-		
-		
 		GameObject.Find("fbdialog_share").GetComponent<tk2dTextMesh>().text = ""+PlayerPrefs.GetInt("fb_dialog", 0);
 		
 		if(PlayerPrefs.GetInt("fb_dialog", 0) == 1)
@@ -276,9 +270,6 @@ public class Character3Script : MonoBehaviour {
 			}
 		}
 		
-		
-		
-		
 		if(iscream2)
 		{
 			
@@ -344,13 +335,6 @@ public class Character3Script : MonoBehaviour {
 			}
 		}
 		
-		
-		
-		
-		
-		
-		
-		
 		if(iscream1)
 		{
 			
@@ -414,14 +398,6 @@ public class Character3Script : MonoBehaviour {
 				}
 			}
 		}
-		
-		
-		
-		
-		
-		
-		
-		
 		
 		if(GameObject.Find("needle1").transform.position.x >= 0.0368026 
 			&& GameObject.Find("needle1").transform.position.x <= 1.1368026 
@@ -497,23 +473,6 @@ public class Character3Script : MonoBehaviour {
 			
 		}
 		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
-		
 		if(isfire && alpha_smoke >= 0)
 		{
 			alpha_smoke = alpha_smoke - 0.002f;
@@ -577,10 +536,6 @@ public class Character3Script : MonoBehaviour {
 			
 		}
 		
-		
-		
-		
-		
 		if(GameObject.Find("cutter").transform.position.x >= 0.5632534 
 			&& GameObject.Find("cutter").transform.position.x <= 1.6632534 
 			&& GameObject.Find("cutter").transform.position.y > 1.685201 
@@ -632,9 +587,6 @@ public class Character3Script : MonoBehaviour {
 			iTween.RotateTo(GameObject.Find("rope3b"), iTween.Hash("z", -38, "time", 0.1f, "oncomplete", "onrope3", "oncompletetarget", this.gameObject));
 		}
 		
-		
-		
-		
 		if(GameObject.Find("cutter").transform.position.x >= 0.6258609 
 			&& GameObject.Find("cutter").transform.position.x <= 1.7258609 
 			&& GameObject.Find("cutter").transform.position.y > -1.883428 
@@ -667,9 +619,6 @@ public class Character3Script : MonoBehaviour {
 			iTween.RotateTo(GameObject.Find("rope5a"), iTween.Hash("z", 38, "time", 0.1f));
 			iTween.RotateTo(GameObject.Find("rope5b"), iTween.Hash("z", -38, "time", 0.1f, "oncomplete", "onrope5", "oncompletetarget", this.gameObject));
 		}
-		
-		
-		
 		
 		if(GameObject.Find("cutter").transform.position.x >= 0.792814 
 			&& GameObject.Find("cutter").transform.position.x <= 1.892814 
@@ -774,9 +723,6 @@ public class Character3Script : MonoBehaviour {
 			GameManager.Instance.pointer_rope.SetActive(false);
 		}
 	}
-	
-	
-	
 	
 	void cutter()
 	{
@@ -951,11 +897,6 @@ public class Character3Script : MonoBehaviour {
 		
 	}
 	
-	
-	
-	
-	
-	
 	void xray()
 	{
 		Destroy (GameObject.Find("btn_xray").GetComponent<iTween>());
@@ -1031,9 +972,6 @@ public class Character3Script : MonoBehaviour {
 			iTween.MoveTo(GameObject.Find("fb_btns"), iTween.Hash("x", -2.88, "speed", 5f));
 		}
 		
-		
-		
-		
 		AdsHandler.Instance.LogScreenGoogleAnalytic("Final Scene");
 	}
 	
@@ -1107,14 +1045,5 @@ public class Character3Script : MonoBehaviour {
 		GameObject.Find("btnpress").audio.Play();
 		Application.LoadLevel((int)Scenes.CharacterSelection);
 	}
-	
-	
-	
-	
-	
-	
-	
-	
-	
 	
 }
