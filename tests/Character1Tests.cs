@@ -14,7 +14,7 @@ public class Character1Tests
 			"tap btn_ice", "drag icecube 0.4 -0.3 2.5", "show swollen_eye",
 			"tap btn_needle", "wait 17", "drag cotton 0.5 -0.4 2.5", "show character", "show nxtbtn");
 		Play.InOrder(output, "btn_scissor at", "color (1, 1, 1, 0.7)",
-			"sound: sound_knife", "sound: sound_knife", "sound: sound_knife", "sound: sound_knife", "show: sword1", "tk2dButton",
+			"sound: sound_knife", "sound: sound_knife", "sound: sound_knife", "sound: sound_knife", "show: sword1", "scripts [tk2dButton]",
 			"sound: sound_ouch", "show: sword_cut1", "color (1, 1, 1, 0)", "sound: sound_ouch",
 			"show: wound2 at (0, 0, 0)", "sound: sound_soap", "show: wound2 at (-8.23, 0, 0)",
 			"sound: sound_ice", "swollen_eye", "color (1, 1, 1, 0)",
@@ -42,6 +42,7 @@ public class Character1Tests
 			"show: fb_btns", "active false", "android: savePhoto(" + data + ")", "android: showToast(Wallpaper personalized successfully !)",
 			"show: fb_btns", "active true");
 		Assert.Equal(new byte[] { 137, 80, 78, 71 }, File.ReadAllBytes(shot)[..4]);
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(output, "ads: flurry event Capture"));
 	}
 
 	[Fact]

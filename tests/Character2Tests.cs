@@ -16,7 +16,7 @@ public class Character2Tests
 			"tap btn_xray", "send FinalSceneObject xray_anim", "wait 1.6", "show blackness1", "show character");
 		Play.InOrder(output, "show: blackness2", "color (1, 1, 1, 0.6)", "show: btn_knife", "tk2dButton",
 			"sound: sound_knife", "sound: sound_knife", "sound: sound_knife", "sound: sound_knife", "sound: sound_knife", "sound: sound_knife",
-			"show: btn_tweezer", "tk2dButton", "show: wound", "color (1, 1, 1, 0)", "show: btn_cream", "tk2dButton",
+			"show: btn_tweezer", "scripts [iTween, tk2dButton]", "show: wound", "color (1, 1, 1, 0)", "show: btn_cream", "tk2dButton",
 			"sound: sound_soap", "show: burn2", "tk2dButton", "sound: sound_soap", "show: btn_ice", "tk2dButton",
 			"sound: sound_ice", "show: blotch2", "tk2dButton", "sound: sound_ice", "show: btn_xray", "tk2dButton",
 			"show: blackness1", "color (1, 1, 1, 0)", "show: character", "sprite \"character2_03\"");

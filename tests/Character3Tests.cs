@@ -27,7 +27,7 @@ public class Character3Tests
 			"show blackness1", "show character", "tap nxtbtn", "wait 1", "show frame", "tap restart");
 		Play.InOrder(output, "show: fb_lockscreen at (0, -8, 1)", "show: blackness2", "color (1, 1, 1, 0.6)", "show: btn_cutter",
 			"tk2dButton", "sound: sound_knife", "sound: sound_knife", "sound: sound_knife", "sound: sound_knife", "sound: sound_knife",
-			"sound: sound_knife", "show: btn_tweezer", "tk2dButton", "show: btn_cream", "tk2dButton", "show: btn_ice", "tk2dButton",
+			"sound: sound_knife", "show: btn_tweezer", "scripts [iTween, tk2dButton]", "show: btn_cream", "tk2dButton", "show: btn_ice", "tk2dButton",
 			"show: btn_xray", "tk2dButton", "show: blackness1", "color (1, 1, 1, 0)", "sprite \"haracter_3_03\"",
 			"show: frame at (0.43,", "level 10");
 		Assert.DoesNotContain("Exception", output);

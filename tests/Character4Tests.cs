@@ -26,16 +26,17 @@ public class Character4Tests
 			"drag scissor 1.47 -1.70", "drag scissor 1.81 -2.90", "wait 0.5", "show btn_cutter", "tap btn_cutter",
 			"drag cutter 1.67 0.24", "drag needle1 0.59 -0.35", "wait 2.2", "drag cutter 0.62 -2.04", "drag needle2 0.59 -0.35",
 			"wait 1.2", "show btn_tweezer", "tap btn_tweezer", "drag tweezer 0.66 1.65", "drag icecube1 0.43 -0.27 2.5",
-			"drag tweezer -0.08 0.64", "drag icecube2 0.41 -0.27 2.5", "show star1", "tap star1", "drag cotton1 0.34 -0.11 1.0",
-			"drag cream1 0.34 -0.11 1.5", "wait 2", "show star2", "tap star2", "drag cotton2 0.34 -0.11 1.5",
-			"drag cream2 0.34 -0.11 1.5", "wait 2", "show btn_meter", "tap btn_meter", "wait 8.5", "show btn_bottle",
-			"tap btn_bottle", "wait 8.5", "show btn_towel", "tap btn_towel", "drag towel 0.61 1.69 4", "show skin_patch2",
+			"drag tweezer -0.08 0.64", "drag icecube2 0.41 -0.27 2.5", "show star1", "tap star1", "drag cotton1 0.34 -0.11 0.5",
+			"show zoomed_burn1", "drag cotton1 0.34 -0.11 0.6", "drag cream1 0.34 -0.11 1.5", "wait 2", "show star2", "tap star2",
+			"drag cotton2 0.34 -0.11 1.5", "drag cream2 0.34 -0.11 1.5", "wait 2", "show btn_meter", "tap btn_meter", "wait 8.5",
+			"show btn_bottle", "tap btn_bottle", "wait 8.5", "show btn_towel", "tap btn_towel", "drag towel 0.61 1.69 4", "show skin_patch2",
 			"tap nxtbtn", "wait 1", "show DepthMask", "tap restart");
-		Play.InOrder(output, "show: play_lockscreen at (0, -8, 1)", "show: DepthMask at (1.985,",
+		Play.InOrder(output, "show: play_lockscreen at (0, -8, 1)", "show: DepthMask at (1.985,", "sound: sound_knife",
 			"sound: sound_knife", "sound: sound_knife", "sound: sound_knife", "sound: sound_knife", "sound: sound_knife",
-			"sound: sound_knife", "show: btn_cutter", "tk2dButton", "show: btn_tweezer", "tk2dButton", "show: star1", "tk2dButton",
-			"show: star2", "tk2dButton", "show: btn_meter", "tk2dButton", "show: btn_bottle", "tk2dButton", "show: btn_towel",
-			"tk2dButton", "show: skin_patch2", "color (1, 1, 1, 0)", "show: DepthMask at (2.92,", "level 11");
+			"show: btn_cutter", "scripts [iTween, tk2dButton]", "show: btn_tweezer", "tk2dButton", "sound: sound_knife",
+			"sound: sound_ice", "sound: sound_knife", "sound: sound_ice", "show: star1", "tk2dButton", "show: zoomed_burn1",
+			"color (1, 1, 1, 0.76)", "show: star2", "tk2dButton", "show: btn_meter", "tk2dButton", "show: btn_bottle", "tk2dButton",
+			"show: btn_towel", "tk2dButton", "show: skin_patch2", "color (1, 1, 1, 0)", "show: DepthMask at (2.92,", "level 11");
 		Assert.DoesNotContain("Exception", output);
 	}
 

@@ -26,7 +26,7 @@ public class MenuTests
 	[Fact]
 	public void PlayAndStoreLoadTheirLevels()
 	{
-		Play.InOrder(Play.Level(1, "send MainMenu OnPlay"), "sound: btnpress", "level 2");
+		Play.InOrder(Play.Level(1, "send MainMenu OnPlay"), "sound: btnpress", "ads: analytics event Play", "level 2");
 		Play.InOrder(Play.Level(1, "send MainMenu OnStore"), "ads: flurry event Store", "ads: analytics event Store", "level 6");
 	}
 

@@ -14,6 +14,7 @@ public class ToppingsTests
 			"show: hat", "sprite \"hat (4)\"", "show: buttons", "active true", "show: no object thmb_hat (3)",
 			"show: mask", "sprite \"mask (3)\"", "show: hat", "sprite \"hat (4)\"", "show: mask", "sprite \"mask (3)\"",
 			"show: no object crossDialog");
+		Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(output, "sound: sound_sparkles").Count);
 	}
 
 	[Fact]

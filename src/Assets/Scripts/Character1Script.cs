@@ -491,7 +491,7 @@ public class Character1Script : MonoBehaviour
 
 	void AllRope()
 	{
-		if (isrope1 && isrope2 && isrope3 && isrope4)
+		if (isrope1 && isrope2 && isrope3 && isrope4 && GameObject.Find("sword1").GetComponent<tk2dButton>() == null)
 		{
 			isallrope = true;
 			GameObject.Find("sword1").AddComponent<tk2dButton>();

@@ -140,9 +140,8 @@ public class Character4Script : MonoBehaviour {
                                 GameObject.Find ("sound_soap").audio.Play ();
                             }
                             if (alpha_cotton1 > 0) {
-                                alpha_cotton1 = alpha_cotton1 - 0.008f;
-                                GameObject.Find ("zoomed_burn2").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_cream1);
-                                if(alpha_cream1 <= 0.5){
+                                GameObject.Find ("zoomed_burn1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, alpha_cotton1);
+                                if(alpha_cotton1 <= 0.5){
                                     GameObject.Find ("cotton1").transform.GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0);
                                     GameObject.Find ("sound_soap").audio.Stop ();
                                     iscotton1 = true;
@@ -415,7 +414,7 @@ public class Character4Script : MonoBehaviour {
                                 if (alpha_blotch1 <= 0.0f) {
                                     GameObject.Find ("sound_ice").audio.Stop ();
                                     playSparkles();
-                                    isblotch1 = true;
+                                    isice1 = true;
                                     Destroy (GameObject.Find ("icecube1").GetComponent<DragSpa> ());
                                     iTween.MoveTo (GameObject.Find ("icecube1"), iTween.Hash ("y", -8f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
                                     iTween.MoveTo (GameObject.Find ("ice1"), iTween.Hash ("x", -6.65f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));
@@ -663,7 +662,7 @@ public class Character4Script : MonoBehaviour {
         AllRope ();
     }
     void AllRope(){
-        if(isrope1 && isrope2 && isrope3 && isrope4 && isrope5 && isrope6){
+        if(!isallrope && isrope1 && isrope2 && isrope3 && isrope4 && isrope5 && isrope6){
             isallrope = true;
             Destroy(GameObject.Find("scissor").GetComponent<DragSpa>());
             iTween.MoveTo (GameObject.Find ("scissor"), iTween.Hash ("y", -8f, "easeType", iTween.EaseType.easeOutBounce, "time", 1f));

@@ -47,7 +47,6 @@ public class FSCMainScript : MonoBehaviour {
 
 		Debug.Log("hello");
 		CaptureScreen();
-		FlurryAgent.Instance.logEvent("Capture");
 	}
 
 
@@ -96,6 +95,7 @@ public class FSCMainScript : MonoBehaviour {
 		tex.Apply();
 
 		byte[] screenshot = tex.EncodeToPNG();
+		Destroy(tex);
 		WWWForm wwwForm = new WWWForm();
 		wwwForm.AddBinaryData("image", screenshot, "InteractiveConsole.png");
 		wwwForm.AddField("message", " Get the pirates recovered from the injuries with this exciting Pirate Doctor Game.  Download now for free and enjoy!\nhttps://play.google.com/store/apps/details?id=com.example.game");

@@ -108,7 +108,7 @@ public class MainMenuScene : MonoBehaviour {
         Btnclick.audio.Play();
         Application.LoadLevel((int)Scenes.CharacterSelection);
 
-		AdsHandler.Instance.LogEventGoogleAnalytic ("MoreFun");
+		AdsHandler.Instance.LogEventGoogleAnalytic ("Play");
     }
 
     private void OnStore()

@@ -60,7 +60,6 @@ public class toppingsDialogScene : MonoBehaviour {
 	
 	private void crossButtonClicked() {
 	  destroyChilds();
-	  EnableButtons();
 	}
 	
 	// Update is called once per frame

@@ -694,7 +694,7 @@ public class Character3Script : MonoBehaviour {
 	
 	void AllRope()
 	{
-		if(isrope1 && isrope2 && isrope3 && isrope4 && isrope5 && isrope6)
+		if(!isallrope && isrope1 && isrope2 && isrope3 && isrope4 && isrope5 && isrope6)
 		{
 			isallrope = true;
 			

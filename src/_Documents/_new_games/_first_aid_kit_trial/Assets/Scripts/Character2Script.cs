@@ -685,7 +685,7 @@ public class Character2Script : MonoBehaviour {
 	// All ropes cut
 	void AllRope()
 	{
-		if(isrope1 && isrope2 && isrope3 && isrope4 && isrope5 && isrope6)
+		if(!isallrope && isrope1 && isrope2 && isrope3 && isrope4 && isrope5 && isrope6)
 		{
 			isallrope = true;
 			
